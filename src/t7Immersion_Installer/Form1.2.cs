@@ -1,0 +1,826 @@
+using Microsoft.Win32;
+using System;
+using System.ComponentModel;
+using System.Deployment.Application;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Security.Cryptography;
+using System.Security.Principal;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace t7Immersion_Installer
+{
+    public partial class Form1 : Form
+    {
+        // start of Form code
+
+        private void OnActionButtonClick(object sender, EventArgs e)
+        {
+            if (canInstall)
+            {
+                // Every effect checkbox and both mode buttons are disabled before work starts, so
+                // the choice cannot change while the background install runs.
+                foreach (Control c in effectsGroupBox.Controls)
+                {
+                    if (c is CheckBox)
+                    {
+                        ((CheckBox)c).Enabled = false;
+                    }
+                }
+                installRadioButton.Enabled = false;
+                uninstallRadioButton.Enabled = false;
+                actionButton.Enabled = false;
+                actionButton.Text = "Working...";
+
+                if (uninstallRadioButton.Checked == true)
+                {
+                    string effects = "";
+                    // Starts as one empty entry so that, when no install is detected, the
+                    // uninstall still gets a list, though no simulator matches it.
+                    string[] sfx = new string[] { "" };
+
+                    if (DetectInstallation())
+                    {
+                        try
+                        {
+                            //read back registry
+                            RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + productKeyName);
+                            // The registry value is a ';'-separated list with a trailing ';'.
+                            // Trimming first stops Split from returning an empty last entry;
+                            // "FSX;P3D;" becomes {"FSX","P3D"}.
+                            effects = (String)key.GetValue("InstalledEffects");
+                            // strip trailing ';'
+                            effects = effects.TrimEnd(';');
+                            sfx = effects.Split(';');
+                            //close key
+                            key.Close();
+                        }
+                        catch
+                        {
+                            MessageBox.Show("Unable to retreive already installed effects");
+                            return;
+                        }
+                    }
+                    if (UninstallEffects(sfx))
+                    {
+                        progressBar.Visible = false;
+                        actionButton.Text = "777 Immersion was uninstalled";
+                        MessageBox.Show(@"777 Immersion Fully Uninstalled",
+                                "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                    else
+                    {
+                        MessageBox.Show(@"Error Occurs during uninstall. Some file wasn't removed/found",
+                            "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    // The uninstall runs on the UI thread and the application always exits
+                    // afterwards, whether it succeeded or failed.
+                    Application.Exit();
+                    return;
+                }
+                else
+                {
+                    progressBar.Visible = true;
+                    // The install runs on the background worker so the form stays responsive. The
+                    // controls disabled above are not re-enabled here.
+                    installWorker.RunWorkerAsync();
+                }
+            }
+        }
+
+        private void UpdateActionButtonState(object sender, EventArgs e)
+        {
+            Boolean enable = false;
+            foreach (Control c in effectsGroupBox.Controls)
+            {
+                // Only enabled, checked boxes count. An effect shown as installed but disabled
+                // does not turn on the action button.
+                if (c is CheckBox && c.Enabled == true && ((CheckBox)c).Checked == true)
+                {
+                    enable = true;
+                }
+            }
+            if (enable)
+            {
+                actionButton.Enabled = true;
+                return;
+            }
+            actionButton.Enabled = false;
+        }
+
+        private void OnModeChanged(object sender, EventArgs e)
+        {
+            if (uninstallRadioButton.Checked == true)
+            {
+                // Uninstall needs no effect selection, so the button is forced on even if no
+                // checkbox is ticked.
+                if (actionButton.Enabled == false)
+                {
+                    actionButton.Enabled = true;
+                }
+                effectsGroupBox.Visible = false;
+                actionButton.Text = "Uninstall";
+                return;
+            }
+            if (DetectInstallation())
+            {
+                // isInstalled is read after DetectInstallation runs, which chooses between the
+                // upgrade and the modify label.
+                if (isInstalled)
+                {
+                    actionButton.Text = "Upgrade to v" + latestVersion;
+                }
+                else
+                {
+                    actionButton.Text = "Modify";
+                }
+            }
+            else
+            {
+                actionButton.Text = "Install";
+            }
+            // Recomputed after switching back from uninstall, because the uninstall branch forced
+            // the button on regardless of selection.
+            UpdateActionButtonState(sender, e);
+            effectsGroupBox.Visible = true;
+        }
+
+        // This event handler is where the time-consuming work is done.
+        private void OnInstallWork(object sender, DoWorkEventArgs e)
+        {
+            PerformInstall();
+        }
+
+        private void OnLoadCredentialsCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            try
+            {
+                //read back registry
+                RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + productKeyName);
+                // Values are read from the current user's hive, unlike the installed-effects list,
+                // which is read from the local machine hive.
+                byte[] userByte = (byte[])key.GetValue("user");
+                byte[] passByte = (byte[])key.GetValue("pass");
+                byte[] entropyByte = (byte[])key.GetValue("entropy");
+                //close key
+                key.Close();
+                //Decoding bytes with UTF8
+                userTextBox.Text = Encoding.UTF8.GetString(
+                    ProtectedData.Unprotect(userByte,
+                    entropyByte, DataProtectionScope.CurrentUser));
+                passwordTextBox.Text = Encoding.UTF8.GetString(
+                    ProtectedData.Unprotect(passByte,
+                    entropyByte, DataProtectionScope.CurrentUser));
+                credentialsCheckBox.Checked = true;
+            }
+            catch
+            {
+                Console.WriteLine("No cred in the registry");
+            }
+            // These run on every path so the form becomes usable whether or not credentials were
+            // restored.
+            enableCheckBox.Enabled = true;
+            loadingPictureBox.Visible = false;
+        }
+
+        // Install the common things needed for T7 effects to the sim directory
+        private Boolean InstallEffects(string fsVersion)
+        {
+            Boolean success = true;
+            string effectsPath;
+            Boolean sim;
+            string[] aircraftCFG;
+            string panelCFG;
+            switch (fsVersion)
+            {
+                case "FSX":
+                    effectsPath = fsxPath;
+                    sim = fsxHas300ER;
+                    break;
+                case "FSXSE":
+                    effectsPath = fsxSePath;
+                    sim = fsxSeHas300ER;
+                    break;
+                case "P3D":
+                    effectsPath = p3dPath;
+                    sim = p3dHas300ER;
+                    break;
+                default:
+                    // An unknown simulator name installs nothing and reports failure.
+                    return false;
+            }
+
+
+            Console.WriteLine(@"Installing required common effects to " + fsVersion);
+
+            // P3D gets its own effects archive. FSX and FSX:SE share the same one.
+            if (fsVersion == "P3D")
+            {
+                UnZipFiles(Properties.Resources.EffectsP3D, effectsPath);
+            }
+            else
+            {
+                UnZipFiles(Properties.Resources.Effects, effectsPath);
+            }
+
+            Console.WriteLine(@"Installing required common RealEffects to " + fsVersion);
+
+            UnZipFiles(Properties.Resources.RealEffects, effectsPath);
+
+            panelCFG = effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\panel.cfg";
+
+            try
+            {
+                // File.Copy will not overwrite, so a backup left by an earlier install is kept and
+                // the first untouched copy survives reinstalls. The failure is only logged and the
+                // patch goes ahead.
+                File.Copy(panelCFG, panelCFG + ".fsfx_777im.bkp");
+            }
+            catch
+            {
+                Console.WriteLine(@"Unable to backup the panel.cfg " + panelCFG + " already there?");
+            }
+
+            try
+            {
+                Boolean canInstall = false;
+                Boolean ReadAircraftCFG = false;
+                StringBuilder stringBuilder = new StringBuilder();
+                // Read and written with Encoding.Default so characters outside ASCII keep the
+                // system code page. Lines are rejoined with CRLF, so LF-only files come back with
+                // CRLF endings.
+                string[] fileAircraftCFG = File.ReadAllLines(panelCFG, Encoding.Default);
+                foreach (string line in fileAircraftCFG)
+                {
+                    if (Regex.IsMatch(line, @"(?i:(^|\s)\[VCockpit01\](\s|$))"))
+                    {
+                        ReadAircraftCFG = true;
+                    }
+                    if (ReadAircraftCFG && !canInstall)
+                    {
+                        // Only the first gauge01 after [VCockpit01] triggers the insert, because
+                        // canInstall blocks any later match. The flag is never cleared, so the two
+                        // gauges go in after the first gauge01 anywhere after that header.
+                        if (Regex.IsMatch(line, @"(?i:(^|\s)gauge01(\s|\=))"))
+                        {
+                            stringBuilder.Append(line + "\r\n");
+                            // Every added line ends with the //FSFX_777IM_Effect marker.
+                            // UninstallEffects removes panel.cfg lines by that marker alone, so it
+                            // must stay exactly as written here.
+                            stringBuilder.Append("gauge02=fsfx_RealEffects_1!saturation , 0,0,1,1     //FSFX_777IM_Effect\r\n");
+                            stringBuilder.Append("gauge03=fsfx_RealEffects_2!smoke , 0,0,1,1      //FSFX_777IM_Effect\r\n");
+                            canInstall = true;
+                            continue;
+                        }
+                    }
+                    stringBuilder.Append(line + "\r\n");
+                }
+                if (canInstall)
+                {
+                    // The file is rewritten only when the anchor line was found. Otherwise
+                    // panel.cfg is left byte-for-byte as read.
+                    File.WriteAllText(panelCFG, stringBuilder.ToString(), Encoding.Default);
+                }
+                else
+                {
+                    MessageBox.Show(@"Unable to add gauges to panel.cfg");
+                    success = false;
+                }
+
+            }
+            catch
+            {
+                MessageBox.Show(@"Error occur while installing gauge to panel.cfg");
+                success = false;
+            }
+
+            // The 300ER config is patched only when that variant was found for this simulator.
+            // Adding it when it is absent would make the read fail and set success to false.
+            if (sim)
+            {
+                aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                        effectsPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                        effectsPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+            }
+            else
+            {
+                aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                       effectsPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"};
+            }
+
+
+            foreach (string cfgFile in aircraftCFG)
+            {
+                try
+                {
+                    // Same rule as the panel.cfg backup. An existing .bkp is never overwritten,
+                    // and a failed copy does not stop the edit below.
+                    File.Copy(cfgFile, cfgFile + ".fsfx_777im.bkp");
+                }
+                catch
+                {
+                    Console.WriteLine(@"Unable to backup the aircraft.cfg " + cfgFile + " already there?");
+                }
+            }
+
+            foreach (string cfgFile in aircraftCFG)
+            {
+                try
+                {
+
+                    Boolean canInstall = false;
+                    Boolean ReadAircraftCFG = false;
+                    StringBuilder stringBuilder = new StringBuilder();
+                    string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
+                    foreach (string line in fileAircraftCFG)
+                    {
+                        if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                        {
+                            ReadAircraftCFG = true;
+                        }
+                        // Once [SMOKESYSTEM] is seen the flag stays set, so a smoke.0 line in any
+                        // later section also gets the 98 extra lines. The dot in the pattern
+                        // matches any character, not only a literal dot.
+                        if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.0(\s|\=))"))
+                        {
+                            stringBuilder.Append(line + "\r\n");
+                            // Writes smoke.1 through smoke.98 (the loop stops before 99), each
+                            // pointing at fx_dummy and tagged so uninstall can find it.
+                            // CheckIntegrity treats a present smoke.98 as proof that this block
+                            // was written.
+                            for (int i = 1; i < 99; i++)
+                            {
+                                stringBuilder.Append("smoke." + i + "=    000.00,\t 000.00,\t 000.00,\tfx_dummy     //FSFX_777IM_Effect\r\n");
+                            }
+                            canInstall = true;
+                            continue;
+                        }
+                        stringBuilder.Append(line + "\r\n");
+                    }
+
+                    if (canInstall)
+                    {
+                        File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
+                    }
+                    else
+                    {
+                        MessageBox.Show(@"Unable to add all effect to aircraft.cfg " + cfgFile);
+                        success = false;
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show(@"Error occur while modifing aircraft.cfg " + cfgFile);
+                    success = false;
+                }
+
+            }
+
+
+
+            return success;
+        }
+
+        // Uninstall the common bits and pieces for T7 effects
+        private bool UninstallEffects(string fsVersion)
+        {
+
+            Boolean success = true;
+            string effectsPath;
+            Boolean sim;
+            string[] aircraftCFG;
+            string panelCFG;
+            switch (fsVersion)
+            {
+                case "FSX":
+                    effectsPath = fsxPath;
+                    sim = fsxHas300ER;
+                    break;
+                case "FSXSE":
+                    effectsPath = fsxSePath;
+                    sim = fsxSeHas300ER;
+                    break;
+                case "P3D":
+                    effectsPath = p3dPath;
+                    sim = p3dHas300ER;
+                    break;
+                default:
+                    // An unknown simulator name removes nothing and reports failure.
+                    return false;
+            }
+
+            try
+            {
+                // Only files with the fsfx_T7 prefix are deleted, so effects from other packages
+                // in the shared folders are not touched. A missing folder throws and jumps to the
+                // catch.
+                foreach (FileInfo file in new DirectoryInfo(effectsPath + @"\Effects\").GetFiles("fsfx_T7_*.fx"))
+                {
+                    file.Delete();
+                }
+                foreach (FileInfo file in new DirectoryInfo(effectsPath + @"\Effects\texture\").GetFiles("fsfx_T7*.bmp"))
+                {
+                    file.Delete();
+                }
+                File.Delete(effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\fsfx_RealEffects_1.dll");
+                File.Delete(effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\fsfx_RealEffects_2.cab");
+            }
+            catch(Exception ex)
+            {
+                MessageBox.Show(@"Error deleting " + fsVersion + @" common effects files " + ex);
+                success = false;
+            }
+
+
+            try
+            {
+                foreach (FileInfo file in new DirectoryInfo(effectsPath + @"\Effects\").GetFiles("fsfx_T7_*.fx"))
+                {
+                    file.Delete();
+                }
+                foreach (FileInfo file in new DirectoryInfo(effectsPath + @"\Effects\texture\").GetFiles("fsfx_T7*.bmp"))
+                {
+                    file.Delete();
+                }
+                File.Delete(effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\fsfx_RealEffects_1.dll");
+                File.Delete(effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\fsfx_RealEffects_2.cab");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(@"Error deleting " + fsVersion + @" common effects files " + ex);
+                success = false;
+            }
+
+            panelCFG = effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\panel\panel.cfg";
+
+            try
+            {
+                StringBuilder stringBuilder = new StringBuilder();
+                string[] fileAircraftCFG = File.ReadAllLines(panelCFG, Encoding.Default);
+                foreach (string line in fileAircraftCFG)
+                {
+                    // Drops every line carrying the marker, wherever it sits, so both gauge lines
+                    // added at install time go. The original gauge01 line was copied unchanged and
+                    // stays.
+                    if (Regex.IsMatch(line, @"\/\/FSFX_777IM_Effect(\s|$)"))
+                    {
+                        continue;
+                    }
+                    stringBuilder.Append(line + "\r\n");
+                }
+                File.WriteAllText(panelCFG, stringBuilder.ToString(), Encoding.Default);
+            }
+            catch
+            {
+                MessageBox.Show(@"Error occur while cleaning the " + fsVersion + @" panel.cfg");
+                success = false;
+            }
+
+
+            if (sim)
+            {
+                aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                        effectsPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                        effectsPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+            }
+            else
+            {
+                aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                       effectsPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"};
+            }
+
+
+            //Change the effect string in the aircraft.cfg
+            foreach (string cfgFile in aircraftCFG)
+            {
+                try
+                {
+                    Boolean ReadAircraftCFG = false;
+                    StringBuilder stringBuilder = new StringBuilder();
+                    string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
+                    foreach (string line in fileAircraftCFG)
+                    {
+                        if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                        {
+                            ReadAircraftCFG = true;
+                        }
+                        // Before the [EFFECTS] header, only marker lines are removed. From that
+                        // header on, a touchdown line is also rewritten to a fixed value.
+                        if (!ReadAircraftCFG)
+                        {
+                            if (Regex.IsMatch(line, @"(^|\s)//FSFX_777IM_Effect(\s|$)"))
+                            {
+                                continue;
+                            }
+                        }
+                        else
+                        {
+                            // Unlike the other patterns this one is case-sensitive, so a line
+                            // spelled "Touchdown=" is kept unchanged.
+                            if (Regex.IsMatch(line, @"(^|\s)touchdown(\s|\=)"))
+                            {
+                                // Replaces any touchdown entry from [EFFECTS] onwards with this
+                                // fixed value rather than restoring the one held in the .bkp file.
+                                // The backup files are left on disk.
+                                stringBuilder.Append("touchdown=fx_PMDG_777_tchdwn_smoke, 1\r\n");
+                                continue;
+                            }
+                            if (Regex.IsMatch(line, @"(^|\s)//FSFX_777IM_Effect(\s|$)"))
+                            {
+                                continue;
+                            }
+                        }
+                        stringBuilder.Append(line + "\r\n");
+                    }
+                    File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
+                }
+                catch
+                {
+                    MessageBox.Show(@"Error occur while cleaning the " + fsVersion + @" aircraft.cfg " + cfgFile);
+                    success = false;
+                }
+
+            }
+            return success;
+        }
+
+        //enter key download
+        private void OnKeyPressed(object sender, KeyPressEventArgs e)
+        {
+            // Enter in the field acts the same as clicking the download button.
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                OnDownloadButtonClick(sender, e);
+            }
+        }
+
+        private bool CheckIntegrity(String[] fsfx)
+        {
+            Console.WriteLine("Started Intergrity Check");
+            //Checking
+            if (fsxPath != null)
+            {
+                try
+                {
+                    // Files are checked only for simulators whose name appears in the saved effect
+                    // list, so an edition installed without this add-on is never flagged.
+                    if (Array.Exists(fsfx, IsFsxNamed))
+                    {
+                        string[] aircraftCFG;
+                        if (fsxHas300ER)
+                        {
+                            aircraftCFG = new[] { fsxPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    fsxPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                    fsxPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+                        else
+                        {
+                            aircraftCFG = new[] { fsxPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    fsxPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+
+                        foreach (string cfgFile in aircraftCFG)
+                        {
+                            Boolean ReadAircraftCFG = false;
+                            Boolean smoke98 = false;
+                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in fileAircraftCFG)
+                            {
+                                if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                {
+                                    ReadAircraftCFG = true;
+                                }
+                                // A file counts as intact only if smoke.98 appears at or after
+                                // [SMOKESYSTEM]. That is the last line written by InstallEffects,
+                                // so a partly written block fails.
+                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                {
+                                    smoke98 = true;
+                                    break;
+                                }
+                            }
+                            if (!smoke98)
+                            {
+                                // The first aircraft.cfg without the marker ends the whole check
+                                // with false, so later simulators are not checked.
+                                return false;
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show(@"Error during the FSX intergrity check");
+                }
+                Console.WriteLine("Intergrity Check FSX Ended");
+            }
+            else
+            {
+                Console.WriteLine("Intergrity Check FSX Skipped (Not Installed)");
+            }
+
+            if (fsxSePath != null)
+            {
+                try
+                {
+                    if (Array.Exists(fsfx, IsFsxSeNamed))
+                    {
+                        string[] aircraftCFG;
+                        if (fsxSeHas300ER)
+                        {
+                            aircraftCFG = new[] { fsxSePath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    fsxSePath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                    fsxSePath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+                        else
+                        {
+                            aircraftCFG = new[] { fsxSePath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    fsxSePath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+
+                        foreach (string cfgFile in aircraftCFG)
+                        {
+                            Boolean ReadAircraftCFG = false;
+                            Boolean smoke98 = false;
+                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in fileAircraftCFG)
+                            {
+                                if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                {
+                                    ReadAircraftCFG = true;
+                                }
+                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                {
+                                    smoke98 = true;
+                                    break;
+                                }
+                            }
+                            if (!smoke98)
+                            {
+                                return false;
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show(@"Error during the FSX:SE intergrity check");
+                }
+                Console.WriteLine("Intergrity Check FSX:SE Ended");
+            }
+            else
+            {
+                Console.WriteLine("Intergrity Check FSX:SE Skipped (Not Installed)");
+            }
+
+            if (p3dPath != null)
+            {
+                try
+                {
+                    if (Array.Exists(fsfx, IsP3dNamed))
+                    {
+                        string[] aircraftCFG;
+                        if (p3dHas300ER)
+                        {
+                            aircraftCFG = new[] { p3dPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    p3dPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                    p3dPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+                        else
+                        {
+                            aircraftCFG = new[] { p3dPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                    p3dPath + @"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg" };
+                        }
+
+                        foreach (string cfgFile in aircraftCFG)
+                        {
+                            Boolean ReadAircraftCFG = false;
+                            Boolean smoke98 = false;
+                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in fileAircraftCFG)
+                            {
+                                if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                {
+                                    ReadAircraftCFG = true;
+                                }
+                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                {
+                                    smoke98 = true;
+                                    break;
+                                }
+                            }
+                            if (!smoke98)
+                            {
+                                return false;
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show(@"Error during the P3D intergrity check");
+                }
+                Console.WriteLine("Intergrity Check P3D Ended");
+            }
+            else
+            {
+                Console.WriteLine("Intergrity Check P3D Skipped (Not Installed)");
+
+            }
+            Console.WriteLine("Ended Intergrity Check");
+            return true;
+
+        }
+
+        //Preview picture
+        private void ShowCheckBoxPreview(object sender, EventArgs e)
+        {
+            CheckBox senderbox = (CheckBox)sender;
+            string senderName = senderbox.Name;
+            // Checkbox names may carry a prefix before the first '_'; it is cut off so that
+            // prefixed boxes share one preview, e.g. "p3d_touchdownChkBox" becomes
+            // "touchdownChkBox".
+            if (senderName.Contains('_'))
+            {
+                senderName = senderName.Substring(senderName.IndexOf('_') + 1);
+            }
+            switch (senderName)
+            {
+                case "touchdownChkBox":
+                    previewPictureBox.Image = Properties.Resources.touchdownChkBox_preview;
+                    break;
+
+                case "contrailsChkBox":
+                    previewPictureBox.Image = Properties.Resources.contrailsChkBox_preview;
+                    break;
+
+                case "coldStartChkBox":
+                    previewPictureBox.Image = Properties.Resources.coldStartChkBox_preview;
+                    break;
+
+                case "engineSprayChkBox":
+                    previewPictureBox.Image = Properties.Resources.engineSprayChkBox_preview;
+                    break;
+
+                case "engineCondChkBox":
+                    previewPictureBox.Image = Properties.Resources.engineCondChkBox_preview;
+                    break;
+
+                case "latBlastChkBox":
+                    previewPictureBox.Image = Properties.Resources.latBlastChkBox_preview;
+                    break;
+
+                case "wingCondChkBox":
+                    previewPictureBox.Image = Properties.Resources.wingCondChkBox_preview;
+                    break;
+
+                case "volLightChkBox":
+                    previewPictureBox.Image = Properties.Resources.volLightChkBox_preview;
+                    break;
+
+                case "wfeVorticesChkBox":
+                    previewPictureBox.Image = Properties.Resources.wfeVorticesChkBox_preview;
+                    break;
+
+                case "brakeDustChkBox":
+                    previewPictureBox.Image = Properties.Resources.brakeDustChkBox_preview;
+                    break;
+
+                case "engWaterSpoutChkBox":
+                    previewPictureBox.Image = Properties.Resources.engWaterSpoutChkBox_preview;
+                    break;
+
+                case "raindropFusChkBox":
+                    previewPictureBox.Image = Properties.Resources.raindropFusChkBox_preview;
+                    break;
+
+                case "wheelSprayChkBox":
+                    previewPictureBox.Image = Properties.Resources.wheelSprayChkBox_preview;
+                    break;
+
+                // Any name without its own preview falls back to the logo.
+                default:
+                    previewPictureBox.Image = Properties.Resources.logo_FSEffects;
+                    break;
+            }
+        }
+       
+        private void ShowDefaultPreview(object sender, EventArgs e)
+        {
+            previewPictureBox.Image = Properties.Resources.logo_FSEffects;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Windows.Forms;
+using System.Deployment.Application;
+using Microsoft.Win32;
+using ICSharpCode.SharpZipLib.Zip;
+using t7Immersion_Installer.Properties;
+
+namespace t7Immersion_Installer {
+	public partial class Form1 : Form {
+		/// <summary>
+		/// Each checkbox test is an exact, case-sensitive match against a designer control name, so
+		/// renaming a control in the designer silently makes its test return false. A null name
+		/// returns false rather than throwing.
+		/// </summary>
+		private static bool IsFsxTouchdownCheckBox(string name) {
+            return (name == "FSX_touchdownChkBox") ? true : false;
+        }
+		/// <summary>
+		/// The thirteen effect suffixes repeat in the same order for each simulator group, so every
+		/// FSX test here has an FSXSE and a P3D twin below.
+		/// </summary>
+		private static bool IsFsxColdStartCheckBox(string name) {
+            return (name == "FSX_coldStartChkBox") ? true : false;
+        }
+        private static bool IsFsxLatBlastCheckBox(string name) {
+            return (name == "FSX_latBlastChkBox") ? true : false;
+        }
+        private static bool IsFsxEngWaterSpoutCheckBox(string name) {
+            return (name == "FSX_engWaterSpoutChkBox") ? true : false;
+        }
+        private static bool IsFsxEngineSprayCheckBox(string name) {
+            return (name == "FSX_engineSprayChkBox") ? true : false;
+        }
+        private static bool IsFsxRaindropFusCheckBox(string name) {
+            return (name == "FSX_raindropFusChkBox") ? true : false;
+        }
+        private static bool IsFsxEngineCondCheckBox(string name) {
+            return (name == "FSX_engineCondChkBox") ? true : false;
+        }
+        private static bool IsFsxWingCondCheckBox(string name) {
+            return (name == "FSX_wingCondChkBox") ? true : false;
+        }
+        private static bool IsFsxVolLightCheckBox(string name) {
+            return (name == "FSX_volLightChkBox") ? true : false;
+        }
+        private static bool IsFsxContrailsCheckBox(string name) {
+            return (name == "FSX_contrailsChkBox") ? true : false;
+        }
+        private static bool IsFsxBrakeDustCheckBox(string name) {
+            return (name == "FSX_brakeDustChkBox") ? true : false;
+        }
+        private static bool IsFsxWfeVorticesCheckBox(string name) {
+            return (name == "FSX_wfeVorticesChkBox") ? true : false;
+        }
+        private static bool IsFsxWheelSprayCheckBox(string name) {
+            return (name == "FSX_wheelSprayChkBox") ? true : false;
+        }
+        /// <summary>
+        /// The FSXSE group uses the same suffixes as the FSX group. Only the prefix tells the
+        /// simulators apart, so a name must carry its full prefix to match here.
+        /// </summary>
+        private static bool IsFsxSeTouchdownCheckBox(string name) {
+            return (name == "FSXSE_touchdownChkBox") ? true : false;
+        }
+        private static bool IsFsxSeColdStartCheckBox(string name) {
+            return (name == "FSXSE_coldStartChkBox") ? true : false;
+        }
+        private static bool IsFsxSeLatBlastCheckBox(string name) {
+            return (name == "FSXSE_latBlastChkBox") ? true : false;
+        }
+        private static bool IsFsxSeEngWaterSpoutCheckBox(string name) {
+            return (name == "FSXSE_engWaterSpoutChkBox") ? true : false;
+        }
+        private static bool IsFsxSeEngineSprayCheckBox(string name) {
+            return (name == "FSXSE_engineSprayChkBox") ? true : false;
+        }
+        private static bool IsFsxSeRaindropFusCheckBox(string name) {
+            return (name == "FSXSE_raindropFusChkBox") ? true : false;
+        }
+        private static bool IsFsxSeEngineCondCheckBox(string name) {
+            return (name == "FSXSE_engineCondChkBox") ? true : false;
+        }
+        private static bool IsFsxSeWingCondCheckBox(string name) {
+            return (name == "FSXSE_wingCondChkBox") ? true : false;
+        }
+        private static bool IsFsxSeVolLightCheckBox(string name) {
+            return (name == "FSXSE_volLightChkBox") ? true : false;
+        }
+        private static bool IsFsxSeContrailsCheckBox(string name) {
+            return (name == "FSXSE_contrailsChkBox") ? true : false;
+        }
+        private static bool IsFsxSeBrakeDustCheckBox(string name) {
+            return (name == "FSXSE_brakeDustChkBox") ? true : false;
+        }
+        private static bool IsFsxSeWfeVorticesCheckBox(string name) {
+            return (name == "FSXSE_wfeVorticesChkBox") ? true : false;
+        }
+        private static bool IsFsxSeWheelSprayCheckBox(string name) {
+            return (name == "FSXSE_wheelSprayChkBox") ? true : false;
+        }
+        /// <summary>
+        /// The P3D group follows the same pattern. Adding an effect means adding a test with the
+        /// same suffix in all three groups, or that simulator never recognises it.
+        /// </summary>
+        private static bool IsP3dTouchdownCheckBox(string name) {
+            return (name == "P3D_touchdownChkBox") ? true : false;
+        }
+        private static bool IsP3dColdStartCheckBox(string name) {
+            return (name == "P3D_coldStartChkBox") ? true : false;
+        }
+        private static bool IsP3dLatBlastCheckBox(string name) {
+            return (name == "P3D_latBlastChkBox") ? true : false;
+        }
+        private static bool IsP3dEngWaterSpoutCheckBox(string name) {
+            return (name == "P3D_engWaterSpoutChkBox") ? true : false;
+        }
+        private static bool IsP3dEngineSprayCheckBox(string name) {
+            return (name == "P3D_engineSprayChkBox") ? true : false;
+        }
+        private static bool IsP3dRaindropFusCheckBox(string name) {
+            return (name == "P3D_raindropFusChkBox") ? true : false;
+        }
+        private static bool IsP3dEngineCondCheckBox(string name) {
+            return (name == "P3D_engineCondChkBox") ? true : false;
+        }
+        private static bool IsP3dWingCondCheckBox(string name) {
+            return (name == "P3D_wingCondChkBox") ? true : false;
+        }
+        private static bool IsP3dVolLightCheckBox(string name) {
+            return (name == "P3D_volLightChkBox") ? true : false;
+        }
+        private static bool IsP3dContrailsCheckBox(string name) {
+            return (name == "P3D_contrailsChkBox") ? true : false;
+        }
+        private static bool IsP3dBrakeDustCheckBox(string name) {
+            return (name == "P3D_brakeDustChkBox") ? true : false;
+        }
+        private static bool IsP3dWfeVorticesCheckBox(string name) {
+            return (name == "P3D_wfeVorticesChkBox") ? true : false;
+        }
+        private static bool IsP3dWheelSprayCheckBox(string name) {
+            return (name == "P3D_wheelSprayChkBox") ? true : false;
+        }
+        /// <summary>
+        /// The prefixes do not overlap. "FSX_" has an underscore at index 3 where "FSXSE_" has 'S',
+        /// so an FSXSE name never passes this test. A null name throws here, unlike the exact-match
+        /// tests above.
+        /// </summary>
+        private static bool IsFsxControl(string name) {
+            return name.StartsWith("FSX_");
+        }
+        /// <summary>
+        /// Matches only the FSXSE group. For example, "FSXSE_contrailsChkBox" passes, while
+        /// "FSX_contrailsChkBox" and "P3D_contrailsChkBox" do not.
+        /// </summary>
+        private static bool IsFsxSeControl(string name) {
+            return name.StartsWith("FSXSE_");
+        }
+        /// <summary>
+        /// StartsWith(string) compares with the current culture, but these ASCII prefixes give the
+        /// same result in ordinary cultures.
+        /// </summary>
+        private static bool IsP3dControl(string name) {
+            return name.StartsWith("P3D_");
+        }
+        /// <summary>
+        /// These name tests apply the same prefix rules as the control tests above, so the two sets
+        /// must be changed together to keep classification consistent.
+        /// </summary>
+        private static bool IsFsxName(string name) {
+            return name.StartsWith("FSX_");
+        }
+        private static bool IsFsxSeName(string name) {
+            return name.StartsWith("FSXSE_");
+        }
+        private static bool IsP3dName(string name) {
+            return name.StartsWith("P3D_");
+        }
+    }
+}

@@ -1,0 +1,2423 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Deployment.Application;
+using Microsoft.Win32;
+using System.Security.Principal;
+using System.Management;
+using System.Security.Cryptography;
+using System.Linq;
+
+namespace t7Immersion_Installer
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Removes installed effects and then updates or deletes the registry record of them. With
+        /// uninstallRadioButton checked, the entries in cfgPaths only decide which simulators get
+        /// their shared effects removed. Otherwise each entry names one effect for one simulator,
+        /// and that effect is taken out of every 777 aircraft.cfg for that simulator. Error message
+        /// boxes are modal, so the method waits on the user whenever one is shown.
+        /// </summary>
+        private bool unInstall(string[] cfgPaths)
+        {
+            bool result = true;
+
+            // In this branch cfgPaths is used only to pick simulators. No aircraft.cfg is edited
+            // here.
+            if (uninstallRadioButton.Checked)
+            {
+                bool FSXexist = false;
+                bool FSXSEexist = false;
+                bool P3Dexist = false;
+                
+                foreach (string cfgPath in cfgPaths)
+                {
+                    // The match is ordinal and case-sensitive. An FSXSE entry never contains
+                    // "FSX_", because "SE" sits between "FSX" and the underscore. So
+                    // "FSXSE_contrailsChkBox" sets only FSXSEexist. Each flag turns true on the
+                    // first matching entry, and duplicates change nothing.
+                    if (cfgPath.Contains("FSX_"))
+                    { FSXexist = true; }
+                    if (cfgPath.Contains("FSXSE_"))
+                    { FSXSEexist = true; }
+                    if (cfgPath.Contains("P3D_"))
+                    { P3Dexist = true; }
+                }
+
+                System.Console.WriteLine("Removing required common effects");
+
+                // Each simulator is tried even after an earlier one failed. Any failure clears
+                // result, which stays false through the registry step.
+                if (FSXexist == true)
+                {
+                    if (UninstallEffects("FSX") == false)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error Occur while removing FSX common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        result = false;
+                    }
+                }
+                if (FSXSEexist == true)
+                {
+                    if (UninstallEffects("FSXSE") == false)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error Occur while removing FSX:SE common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        result = false;
+                    }
+                }
+                if (P3Dexist == true)
+                {
+                    if (UninstallEffects("P3D") == false)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error Occur while removing P3D common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        result = false;
+                    }
+                }
+                // if PrecipiFX install detected    
+                try
+                {
+                    // PrecipitFX is only detected, never changed. The message shows only when the
+                    // key exists and has an InstalledVersion value. An exception while reading is
+                    // logged and ignored, so it never affects result.
+                    RegistryKey PFX_rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\PrecipitFX");
+                    if (PFX_rootKey != null)
+                    {
+                        Object PFX_Idir = PFX_rootKey.GetValue("InstalledVersion");
+                        if (PFX_Idir != null)
+                        {
+                            System.Windows.Forms.MessageBox.Show("If you want the PrecipitFX effects on the PMDG 777 please run the PrecipitFX installer and click Rescan for new aircraft.", "PrecipitFX Installed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    System.Console.WriteLine("Unable to check if PFX is installed in registry: " + ex.ToString());
+                }
+            }
+            else
+            {
+                // Entries are handled in list order, and each is independent, so a failure on one
+                // does not stop the rest. The prefix in the case name selects which simulator's
+                // file list is edited.
+                foreach (string effect in cfgPaths)
+                {
+                    string[] FSX_777_tmp, FSXSE_777_tmp, P3D_777_tmp;
+
+                    // The file lists depend only on the 300ER flags and the install paths, so
+                    // every pass of the loop builds the same lists. The 300ER file is included
+                    // only when its flag is set. The 200LR and 777F files are always tried, and a
+                    // missing file is caught per file below.
+                    if (fsxHas300ER)
+                    {
+                        FSX_777_tmp = new string[] {
+                                fsxPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                fsxPath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                fsxPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                        };
+                    }
+                    else
+                    {
+                        FSX_777_tmp = new string[] {
+                            fsxPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                            fsxPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                        };
+                    }
+
+                    // Same rule for FSX:SE, using fsxSePath and fsxSeHas300ER.
+                    if (fsxSeHas300ER)
+                    {
+                        FSXSE_777_tmp = new string[] {
+                                fsxSePath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                fsxSePath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                fsxSePath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                            };
+                    }
+                    else
+                    {
+                        FSXSE_777_tmp = new string[] {
+                            fsxSePath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                            fsxSePath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                        };
+                    }
+
+                    // Same rule for P3D, using p3dPath and p3dHas300ER.
+                    if (p3dHas300ER)
+                    {
+                        P3D_777_tmp = new string[] {
+                                p3dPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                                p3dPath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
+                                p3dPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                            };
+                    }
+                    else
+                    {
+                        P3D_777_tmp = new string[] {
+                            p3dPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
+                            p3dPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
+                        };
+                    }
+
+                    // Across all cases the smoke slot ranges do not overlap. Contrails own 64–66
+                    // and brake dust owns 67. Engine spray owns 1–20, 93 and 96. Engine
+                    // condensation owns 21–26, and lateral blast owns 29–30. Wing condensation
+                    // owns 27–28, 31–34 and 70–71. Vortices own 35–38, 47–48, 75–76 and 97–98.
+                    // Volumetric lighting owns 39–46, 49–63, 74, 77–80, 82–88 and 94–95. Water
+                    // spout owns 89–92. Removing one effect therefore never rewrites a slot that
+                    // another effect owns. Slots 0, 68, 69, 72, 73, 81 and 99 upward are changed
+                    // by no case. The FSXSE and P3D cases use the same ranges as the FSX ones.
+                    switch (effect)
+                    {
+                        case "FSX_touchdownChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Touchdown effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                             {
+                                 try
+                                 {
+                                     bool isEffect = false;
+                                     bool change = false;
+                                     StringBuilder sb = new StringBuilder();
+                                     // ReadAllLines strips the line endings, and every kept line
+                                     // gets "\r\n" back below. The file is written with the same
+                                     // Encoding.Default it was read with.
+                                     string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                     foreach (string line in cfglines)
+                                     {
+                                         // The header must stand alone, bounded by start or
+                                         // whitespace before and by whitespace or end after, in
+                                         // any case. "[effects]" matches and "[EFFECTS]x" does
+                                         // not. isEffect is never cleared, so every line from the
+                                         // first header to the end of the file is checked, not
+                                         // just that section.
+                                         if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                         {
+                                             isEffect = true;
+                                         }
+                                         // The key must be exactly "touchdown" followed by
+                                         // whitespace or "="; "touchdown_x=" is left alone.
+                                         if (isEffect && Regex.IsMatch(line, @"(?i:(^|\s)touchdown(\s|\=))"))
+                                         {
+                                             // Each matching line is replaced, not removed, with
+                                             // one fixed touchdown entry. If the section held two
+                                             // touchdown lines, both become this same line.
+                                             sb.Append("touchdown=fx_PMDG_777_tchdwn_smoke, 1\r\n");
+                                             change = true;
+                                         }
+                                         else
+                                         {
+                                             sb.Append(line + "\r\n");
+                                         }
+                                     }
+                                     // Only a file in which at least one touchdown line was
+                                     // replaced is rewritten. Otherwise it is left as it was, and
+                                     // only a console line records it.
+                                     if (change == true)
+                                     {
+                                         File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                     }
+                                     else
+                                     {
+                                         System.Console.WriteLine("Unable to remove FSX touchdown effect from aircraft.cfg " + FSX_777);
+                                     }
+
+                                 }
+                                 catch
+                                 {
+                                     // Any failure for this file is only logged, including a
+                                     // missing aircraft.cfg for a variant that is not present. The
+                                     // loop moves on to the next file and result is not changed.
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSX_777);
+                                 }
+                             }
+                            break;
+                        case "FSX_contrailsChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Contrails effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isSmoke = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                isSmoke = true;
+                                            }
+                                            // This test runs on every line, whatever the section.
+                                            // Any line whose key is exactly "contrail", after
+                                            // start or whitespace and before whitespace or "=", is
+                                            // left out of the rebuilt file. "contrails=" does not
+                                            // match and is kept.
+                                            if (!Regex.IsMatch(line, @"(?i:(^|\s)contrail(\s|\=))"))
+                                            {
+                                                if (isSmoke)
+                                                {
+                                                    // The pattern is not anchored. It takes the first
+                                                    // "smoke" in the line, in any case, that is followed
+                                                    // by optional dots and then digits. For
+                                                    // "smoke.65=..." group 1 is "65". For "Smoke.07=..."
+                                                    // it is "07", which parses to 7. isSmoke is never
+                                                    // cleared, so every line after the first
+                                                    // [SMOKESYSTEM] header is scanned, whatever section
+                                                    // it is in.
+                                                    Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                    Match m = regex.Match(line);
+                                                    if (m.Success)
+                                                    {
+                                                        string sremve = m.Groups[1].ToString();
+                                                        // A digit run too large for Int32 makes Parse throw
+                                                        // OverflowException. The catch below then logs it,
+                                                        // and this file is left unwritten because nothing is
+                                                        // written before the loop ends.
+                                                        int remove = Int32.Parse(sremve);
+                                                        // Slots 64 to 66 belong to contrails. Example:
+                                                        // "smoke.65=..." is swapped for the fx_dummy line,
+                                                        // and "smoke.67=..." is kept.
+                                                        if ((remove > 63) && (remove < 67))
+                                                        {
+                                                            // The slot is kept but pointed at fx_dummy with zero
+                                                            // offsets, so the index stays present in the file.
+                                                            // The key is rebuilt from the parsed number, so a
+                                                            // padded "smoke.07" comes back as "smoke.7", and an
+                                                            // upper-case "Smoke" comes back lower-case. The
+                                                            // literal holds tab characters between the fields.
+                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        }
+                                                        else
+                                                        {
+                                                            sb.Append(line + "\r\n");
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                        }
+                                        // The file is rewritten even when no line matched. A last
+                                        // line that had no line break gains one.
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Contrails effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSX_coldStartChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Cold Start effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool change = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            // Matching "startup" lines are dropped with nothing
+                                            // written in their place. Every such line goes, and
+                                            // change records that at least one did.
+                                            if (isEffect && Regex.IsMatch(line,@"(?i:(^|\s)startup(\s|\=))"))
+                                            {                                                
+                                                change = true;                                            
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }
+                                        // With no startup line found, the file is not rewritten.
+                                        if (change == true)
+                                        {
+                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to Remove FSX Cold Start effect from aircraft.cfg " + FSX_777);
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Cold Start effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_engineSprayChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Engine spray effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool SmokeSystem = false;
+                                        bool isEngSnowFound = false;
+                                        bool isEngWetFound = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            // Both section flags can be true at once, and neither
+                                            // is ever cleared. Lines after [SMOKESYSTEM] are
+                                            // therefore still checked for the wash keys if
+                                            // [EFFECTS] came earlier.
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            // The wash test runs before the smoke test, so a wash
+                                            // line is dropped even if it would also match the
+                                            // smoke pattern.
+                                            if (isEffect)
+                                            {
+                                                // SnowEngineWash and WetEngineWash lines are
+                                                // removed, not replaced. The flags record only that
+                                                // each was seen at least once.
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)SnowEngineWash(\s|\=))"))
+                                                {
+                                                    isEngSnowFound = true;
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WetEngineWash(\s|\=))"))
+                                                {
+                                                    isEngWetFound = true;
+                                                    continue;
+                                                }
+                                             }
+                                             if (SmokeSystem)
+                                             {
+                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                 Match m = regex.Match(line);
+                                                 if (m.Success)
+                                                 {
+                                                     string sremve = m.Groups[1].ToString();
+                                                     int remove = Int32.Parse(sremve);
+                                                     // Slots 1 to 20, 93 and 96 belong to engine spray.
+                                                     // Example: "smoke.20" and "smoke.93" are replaced,
+                                                     // while "smoke.21" and "smoke.94" are kept. Slot 0
+                                                     // is never touched because the lower bound is
+                                                     // exclusive.
+                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     {
+                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                     }
+                                                     else
+                                                     {
+                                                         sb.Append(line + "\r\n");
+                                                     }
+                                                 }
+                                                 else
+                                                 {
+                                                     sb.Append(line + "\r\n");
+                                                 }
+                                             }
+                                             else
+                                             {
+                                                 sb.Append(line + "\r\n");
+                                             }
+                                        }
+                                        // The file is written only if both wash keys were seen;
+                                        // isEngWetFound != false is the same test as == true. If
+                                        // either key is missing, the whole rebuilt text is
+                                        // discarded, smoke slot replacements included, and the
+                                        // file stays as it was.
+                                        if ((isEngSnowFound == true) && (isEngWetFound != false))
+                                        {
+                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + FSX_777);
+                                        }
+
+                                    }
+                                    catch(Exception ex)                                    
+                                    {
+                                        System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_engineCondChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Engine Condensation effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 21 to 26. Example: 20 belongs to engine
+                                                    // spray and 27 to wing condensation, and both are
+                                                    // kept.
+                                                    if ((remove > 20) && (remove < 27))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        // Written unconditionally. A file with no slot in range
+                                        // comes back with the same lines and only its line endings
+                                        // normalised.
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Engine Condensation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_latBlastChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Lateral Jet Blast on Rotation effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Only slots 29 and 30. Slots 28 and 31 on either
+                                                    // side belong to wing condensation and stay.
+                                                    if ((remove > 28) && (remove < 31))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                   
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Lateral Jet Blast on Rotation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSX_wingCondChkBox":
+                                System.Console.WriteLine("Uninstalling FSX Wing Condensation effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Three blocks: 27–28, 31–34 and 70–71. They wrap
+                                                    // around the lateral-blast pair 29–30, and neither
+                                                    // effect touches the other's slots.
+                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Wing Condensation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_volLightChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Volumetric Lighting effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Six blocks: 39–46, 49–63, 74, 77–80, 82–88 and
+                                                    // 94–95. The gaps 47–48 and 75–76 belong to
+                                                    // vortices, 64–67 to contrails and brake dust, 89–92
+                                                    // to water spout, and 93 to engine spray.
+                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Volumetric Lighting effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_wfeVorticesChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Wing/Flap/Engine Vortices effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Four blocks: 35–38, 47–48, 75–76 and 97–98. Slot
+                                                    // 99 and above lies in no effect's range.
+                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                       
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Wing/Flap/Engine Vortices effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_brakeDustChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Brake dust effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Only slot 67. Slot 66 is a contrail slot and 68
+                                                    // belongs to no effect.
+                                                    if (remove == 67)
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                      
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Brake dust effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_engWaterSpoutChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Engine Water Spout effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 89 to 92. Slot 88 is volumetric lighting and
+                                                    // 93 is engine spray.
+                                                    if ((remove > 88) && (remove < 93))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Engine Water Spout effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSX_raindropFusChkBox":
+                            System.Console.WriteLine("Uninstalling FSX Raindrop from Fuselage effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool LightSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            // Same header rule as [EFFECTS]. LightSystem is never
+                                            // cleared, so later sections are scanned too.
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[LIGHTS\](\s|$))"))
+                                            {
+                                                LightSystem = true;
+                                            }
+                                            if (LightSystem)
+                                            {
+                                                // The pattern reads "light", then anything, then the
+                                                // first run of digits. "light.2 = ..." gives 2.
+                                                // "light.12" gives 12, because .*? stops before the
+                                                // first digit and \d+ then takes both digits. Any
+                                                // line at or after [LIGHTS] that holds "light" and a
+                                                // later digit is parsed, comment lines included.
+                                                Regex regex = new Regex(@"light.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Entries 1 and 2 are dropped outright rather than
+                                                    // replaced with a dummy, so the file loses those
+                                                    // keys. Example: light.1 and light.2 go, while
+                                                    // light.0 and light.3 stay.
+                                                    if ((remove > 0) && (remove < 3))
+                                                    {                                                       
+                                                        continue;
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX Raindrop from Fuselage effect to aircraft.cfg " + FSX_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSX_wheelSprayChkBox":
+                             System.Console.WriteLine("Uninstalling FSX Wheel Spray effect");
+                             foreach (string FSX_777 in FSX_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool isWheelWetFound = false;
+                                        bool isWheelSnowFound = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (isEffect)
+                                            {
+                                                // Both wheel keys are removed outright. The flags
+                                                // record only that each key was seen at or after the
+                                                // [EFFECTS] header.
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelWetSpray(\s|\=))"))
+                                                {
+                                                    isWheelWetFound = true;
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelSnowSpray(\s|\=))"))
+                                                {
+                                                    isWheelSnowFound = true;
+                                                    continue;
+                                                }
+                                            }
+                                            sb.Append(line + "\r\n");
+                                        }
+                                        // Both wheel keys are required. A file that holds only
+                                        // WheelWetSpray is not rewritten at all, so that key stays
+                                        // as well.
+                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        {
+                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to remove FSX Wheel Spray effect from aircraft.cfg " + FSX_777);
+                                        }
+                                    }
+                                    catch
+                                    {
+                                        // This catch has no exception variable, so only the path
+                                        // is logged, not the cause.
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSX_777);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_touchdownChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Touchdown effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             {
+                                 try
+                                 {
+                                     bool isEffect = false;
+                                     bool change = false;
+                                     StringBuilder sb = new StringBuilder();
+                                     string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                     foreach (string line in cfglines)
+                                     {
+                                         if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                         {
+                                             isEffect = true;
+                                         }
+                                         // Same replacement rule as the FSX touchdown case,
+                                         // applied to the FSX:SE files.
+                                         if (isEffect && Regex.IsMatch(line, @"(?i:(^|\s)touchdown(\s|\=))"))
+                                         {
+                                             sb.Append("touchdown=fx_PMDG_777_tchdwn_smoke, 1\r\n");
+                                             change = true;
+                                         }
+                                         else
+                                         {
+                                             sb.Append(line + "\r\n");
+                                         }
+                                     }
+                                     // An FSX:SE file without a touchdown line is not rewritten.
+                                     if (change == true)
+                                     {
+                                         File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                     }
+                                     else
+                                     {
+                                         System.Console.WriteLine("Unable to remove FSX:SE touchdown effect from aircraft.cfg " + FSXSE_777);
+                                     }
+
+                                 }
+                                 catch
+                                 {
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSXSE_777);
+                                 }
+                             }
+                            break;
+                        case "FSXSE_contrailsChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Contrails effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isSmoke = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                isSmoke = true;
+                                            }
+                                            // Contrail lines are dropped from any section of the
+                                            // FSX:SE file, not only [SMOKESYSTEM].
+                                            if (!Regex.IsMatch(line, @"(?i:(^|\s)contrail(\s|\=))"))
+                                            {
+                                                if (isSmoke)
+                                                {
+                                                    Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                    Match m = regex.Match(line);
+                                                    if (m.Success)
+                                                    {
+                                                        string sremve = m.Groups[1].ToString();
+                                                        int remove = Int32.Parse(sremve);
+                                                        // Slots 64 to 66, as for FSX. "smoke.64" is replaced
+                                                        // and "smoke.63", a volumetric-lighting slot, is
+                                                        // kept.
+                                                        if ((remove > 63) && (remove < 67))
+                                                        {
+                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        }
+                                                        else
+                                                        {
+                                                            sb.Append(line + "\r\n");
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                        }
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Contrails effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSXSE_coldStartChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Cold Start effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool change = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            // Startup lines are dropped, with nothing written in
+                                            // their place.
+                                            if (isEffect && Regex.IsMatch(line,@"(?i:(^|\s)startup(\s|\=))"))
+                                            {                                                
+                                                change = true;                                            
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }
+                                        // Rewritten only when at least one startup line was
+                                        // dropped.
+                                        if (change == true)
+                                        {
+                                            File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to Remove FSX:SE Cold Start effect from aircraft.cfg " + FSXSE_777);
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Cold Start effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_engineSprayChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Engine spray effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            // This FSX:SE engine-spray case keeps no found flags.
+                                            // The wash lines are dropped when present, and the
+                                            // file below is written whether or not they were
+                                            // found.
+                                            if (isEffect)
+                                            {
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)SnowEngineWash(\s|\=))"))
+                                                {
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WetEngineWash(\s|\=))"))
+                                                {
+                                                    continue;
+                                                }
+                                             }
+                                             if (SmokeSystem)
+                                             {
+                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                 Match m = regex.Match(line);
+                                                 if (m.Success)
+                                                 {
+                                                     string sremve = m.Groups[1].ToString();
+                                                     int remove = Int32.Parse(sremve);
+                                                     // Slots 1 to 20, 93 and 96, the same set as the FSX
+                                                     // engine-spray case.
+                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     {
+                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                     }
+                                                     else
+                                                     {
+                                                         sb.Append(line + "\r\n");
+                                                     }
+                                                 }
+                                                 else
+                                                 {
+                                                     sb.Append(line + "\r\n");
+                                                 }
+                                             }
+                                             else
+                                             {
+                                                 sb.Append(line + "\r\n");
+                                             }
+                                        }
+                                        // Written even when neither wash key nor any slot in range
+                                        // was present. The only change is then the line endings.
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch(Exception ex)                                    
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Spray effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_engineCondChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Engine Condensation effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 21 to 26, as for FSX.
+                                                    if ((remove > 20) && (remove < 27))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        // Written unconditionally, like the FSX
+                                        // engine-condensation case.
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Condensation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_latBlastChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Lateral Jet Blast on Rotation effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 29 and 30 only.
+                                                    if ((remove > 28) && (remove < 31))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                   
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Lateral Jet Blast on Rotation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSXSE_wingCondChkBox":
+                                System.Console.WriteLine("Uninstalling FSX:SE Wing Condensation effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 27–28, 31–34 and 70–71, matching the FSX
+                                                    // wing-condensation case.
+                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing Condensation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_volLightChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Volumetric Lighting effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // The same six volumetric-lighting blocks as FSX.
+                                                    // Example: 74 is replaced, while 75 is a vortex slot
+                                                    // and is kept.
+                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Volumetric Lighting effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_wfeVorticesChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Wing/Flap/Engine Vortices effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 35–38, 47–48, 75–76 and 97–98, as for FSX.
+                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                       
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing/Flap/Engine Vortices effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_brakeDustChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Brake dust effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Only slot 67.
+                                                    if (remove == 67)
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                      
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Brake dust effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_engWaterSpoutChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Engine Water Spout effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 89 to 92.
+                                                    if ((remove > 88) && (remove < 93))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Water Spout effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "FSXSE_raindropFusChkBox":
+                            System.Console.WriteLine("Uninstalling FSX:SE Raindrop from Fuselage effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool LightSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[LIGHTS\](\s|$))"))
+                                            {
+                                                LightSystem = true;
+                                            }
+                                            if (LightSystem)
+                                            {
+                                                // Same loose light pattern as the FSX case: the
+                                                // first digit run after "light" is the number, so
+                                                // "light.21" gives 21 and is kept.
+                                                Regex regex = new Regex(@"light.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // light.1 and light.2 are removed from the FSX:SE
+                                                    // file with no replacement.
+                                                    if ((remove > 0) && (remove < 3))
+                                                    {                                                       
+                                                        continue;
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Raindrop from Fuselage effect to aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "FSXSE_wheelSprayChkBox":
+                             System.Console.WriteLine("Uninstalling FSX:SE Wheel Spray effect");
+                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool isWheelWetFound = false;
+                                        bool isWheelSnowFound = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (isEffect)
+                                            {
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelWetSpray(\s|\=))"))
+                                                {
+                                                    isWheelWetFound = true;
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelSnowSpray(\s|\=))"))
+                                                {
+                                                    isWheelSnowFound = true;
+                                                    continue;
+                                                }
+                                            }
+                                            sb.Append(line + "\r\n");
+                                        }
+                                        // Both wheel keys must have been seen for the FSX:SE file
+                                        // to be written. Otherwise it stays unchanged.
+                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        {
+                                            File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to remove FSX:SE Wheel Spray effect from aircraft.cfg " + FSXSE_777);
+                                        }
+                                    }
+                                    catch
+                                    {
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSXSE_777);
+                                    }
+                                }
+                         break;
+                        case "P3D_touchdownChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Touchdown effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                             {
+                                 try
+                                 {
+                                     bool isEffect = false;
+                                     bool change = false;
+                                     StringBuilder sb = new StringBuilder();
+                                     string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                     foreach (string line in cfglines)
+                                     {
+                                         if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                         {
+                                             isEffect = true;
+                                         }
+                                         // Same touchdown rule for the P3D files. Every matching
+                                         // line at or after the first [EFFECTS] header becomes the
+                                         // fixed entry.
+                                         if (isEffect && Regex.IsMatch(line, @"(?i:(^|\s)touchdown(\s|\=))"))
+                                         {
+                                             sb.Append("touchdown=fx_PMDG_777_tchdwn_smoke, 1\r\n");
+                                             change = true;
+                                         }
+                                         else
+                                         {
+                                             sb.Append(line + "\r\n");
+                                         }
+                                     }
+                                     // A P3D file without a touchdown line is not rewritten.
+                                     if (change == true)
+                                     {
+                                         File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                     }
+                                     else
+                                     {
+                                         System.Console.WriteLine("Unable to remove P3D touchdown effect from aircraft.cfg " + P3D_777);
+                                     }
+
+                                 }
+                                 catch
+                                 {
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + P3D_777);
+                                 }
+                             }
+                            break;
+                        case "P3D_contrailsChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Contrails effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isSmoke = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                isSmoke = true;
+                                            }
+                                            // Contrail lines are dropped from any section of the
+                                            // P3D file.
+                                            if (!Regex.IsMatch(line, @"(?i:(^|\s)contrail(\s|\=))"))
+                                            {
+                                                if (isSmoke)
+                                                {
+                                                    Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                    Match m = regex.Match(line);
+                                                    if (m.Success)
+                                                    {
+                                                        string sremve = m.Groups[1].ToString();
+                                                        int remove = Int32.Parse(sremve);
+                                                        // Slots 64 to 66. Example: "smoke.66" is replaced
+                                                        // and "smoke.67", the brake-dust slot, is kept.
+                                                        if ((remove > 63) && (remove < 67))
+                                                        {
+                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        }
+                                                        else
+                                                        {
+                                                            sb.Append(line + "\r\n");
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                        }
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Contrails effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "P3D_coldStartChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Cold Start effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool change = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            // Startup lines are dropped from the P3D file, with
+                                            // nothing written in their place.
+                                            if (isEffect && Regex.IsMatch(line,@"(?i:(^|\s)startup(\s|\=))"))
+                                            {                                                
+                                                change = true;                                            
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }
+                                        // Rewritten only when at least one startup line was
+                                        // dropped.
+                                        if (change == true)
+                                        {
+                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to Remove P3D Cold Start effect from aircraft.cfg " + P3D_777);
+                                        }
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Cold Start effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_engineSprayChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Engine spray effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool SmokeSystem = false;
+                                        bool isEngSnowFound = false;
+                                        bool isEngWetFound = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (isEffect)
+                                            {
+                                                // As in the FSX case, the wash lines are dropped and
+                                                // the flags record that each was seen.
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)SnowEngineWash(\s|\=))"))
+                                                {
+                                                    isEngSnowFound = true;
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WetEngineWash(\s|\=))"))
+                                                {
+                                                    isEngWetFound = true;
+                                                    continue;
+                                                }
+                                             }
+                                             if (SmokeSystem)
+                                             {
+                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                 Match m = regex.Match(line);
+                                                 if (m.Success)
+                                                 {
+                                                     string sremve = m.Groups[1].ToString();
+                                                     int remove = Int32.Parse(sremve);
+                                                     // Slots 1 to 20, 93 and 96.
+                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     {
+                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                     }
+                                                     else
+                                                     {
+                                                         sb.Append(line + "\r\n");
+                                                     }
+                                                 }
+                                                 else
+                                                 {
+                                                     sb.Append(line + "\r\n");
+                                                 }
+                                             }
+                                             else
+                                             {
+                                                 sb.Append(line + "\r\n");
+                                             }
+                                        }
+                                        // Both wash keys must have been seen, as in the FSX
+                                        // engine-spray case. If either is missing, the dropped
+                                        // wash lines and the slot replacements are all discarded
+                                        // and the file is left untouched.
+                                        if ((isEngSnowFound == true) && (isEngWetFound != false))
+                                        {
+                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + P3D_777);
+                                        }
+                                       
+                                    }
+                                    catch(Exception ex)                                    
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_engineCondChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Engine Condensation effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 21 to 26.
+                                                    if ((remove > 20) && (remove < 27))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Condensation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "P3D_latBlastChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Lateral Jet Blast on Rotation effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 29 and 30 only.
+                                                    if ((remove > 28) && (remove < 31))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                   
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Lateral Jet Blast on Rotation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "P3D_wingCondChkBox":
+                                System.Console.WriteLine("Uninstalling P3D Wing Condensation effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 27–28, 31–34 and 70–71.
+                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Wing Condensation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_volLightChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Volumetric Lighting effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // The six volumetric-lighting blocks. Example: 80
+                                                    // and 82 are replaced, while 81 is left because no
+                                                    // effect owns it.
+                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Volumetric Lighting effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_wfeVorticesChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Wing/Flap/Engine Vortices effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 35–38, 47–48, 75–76 and 97–98.
+                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                       
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Wing/Flap/Engine Vortices effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_brakeDustChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Brake dust effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Only slot 67.
+                                                    if (remove == 67)
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                      
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Brake dust effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_engWaterSpoutChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Engine Water Spout effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool SmokeSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
+                                            {
+                                                SmokeSystem = true;
+                                            }
+                                            if (SmokeSystem)
+                                            {
+                                                Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // Slots 89 to 92.
+                                                    if ((remove > 88) && (remove < 93))
+                                                    {
+                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Water Spout effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                            break;
+                        case "P3D_raindropFusChkBox":
+                            System.Console.WriteLine("Uninstalling P3D Raindrop from Fuselage effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool LightSystem = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[LIGHTS\](\s|$))"))
+                                            {
+                                                LightSystem = true;
+                                            }
+                                            if (LightSystem)
+                                            {
+                                                // Same loose light pattern: "light.2" gives 2 and is
+                                                // dropped, and "light.20" gives 20 and is kept.
+                                                Regex regex = new Regex(@"light.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                                                Match m = regex.Match(line);
+                                                if (m.Success)
+                                                {
+                                                    string sremve = m.Groups[1].ToString();
+                                                    int remove = Int32.Parse(sremve);
+                                                    // light.1 and light.2 are removed from the P3D file
+                                                    // with no replacement.
+                                                    if ((remove > 0) && (remove < 3))
+                                                    {                                                       
+                                                        continue;
+                                                    }
+                                                    else
+                                                    {
+                                                        sb.Append(line + "\r\n");
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    sb.Append(line + "\r\n");
+                                                }
+                                            }
+                                            else
+                                            {
+                                                sb.Append(line + "\r\n");
+                                            }
+                                        }                                        
+                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        System.Console.WriteLine("Error occur while removing P3D Raindrop from Fuselage effect to aircraft.cfg " + P3D_777 + "Error " + ex);
+                                    }
+                                }
+                         break;
+                        case "P3D_wheelSprayChkBox":
+                             System.Console.WriteLine("Uninstalling P3D Wheel Spray effect");
+                             foreach (string P3D_777 in P3D_777_tmp)
+                                {
+                                    try
+                                    {
+                                        bool isEffect = false;
+                                        bool isWheelWetFound = false;
+                                        bool isWheelSnowFound = false;
+                                        StringBuilder sb = new StringBuilder();
+                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        foreach (string line in cfglines)
+                                        {
+                                            if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
+                                            {
+                                                isEffect = true;
+                                            }
+                                            if (isEffect)
+                                            {
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelWetSpray(\s|\=))"))
+                                                {
+                                                    isWheelWetFound = true;
+                                                    continue;
+                                                }
+                                                if (Regex.IsMatch(line, @"(?i:(^|\s)WheelSnowSpray(\s|\=))"))
+                                                {
+                                                    isWheelSnowFound = true;
+                                                    continue;
+                                                }
+                                            }
+                                            sb.Append(line + "\r\n");
+                                        }
+                                        // Both wheel keys must have been seen for the P3D file to
+                                        // be written. Otherwise it stays unchanged.
+                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        {
+                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        }
+                                        else
+                                        {
+                                            System.Console.WriteLine("Unable to remove P3D Wheel Spray effect from aircraft.cfg " + P3D_777);
+                                        }
+                                    }
+                                    catch
+                                    {
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + P3D_777);
+                                    }
+                                }
+                         break;
+                        // An empty entry in the list lands here and changes no file.
+                        case "":
+                            System.Console.WriteLine("No Effect to uninstall"+effect);
+                             break;
+                        default:
+                            // Any name not listed above changes no file and does not affect
+                            // result.
+                            System.Console.WriteLine("Unknown Effect to uninstall" + effect);
+                            break;
+                    }
+                }
+            }
+
+            // Starts as one empty entry, so the filter below still has one item to walk when the
+            // read fails.
+            string[] installedEffects = new string[] { "" };
+            string newEffectsList = "";
+            try
+            {
+                // A missing key makes rootKey null. A missing value makes the cast yield null, and
+                // a non-string value makes the cast throw. Each of these ends in the catch below,
+                // leaving installedEffects as a single empty entry.
+                RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                string installedEffectList = (string)rootKey.GetValue("InstalledEffects");
+                // The stored list ends each name with ';'. Example:
+                // "FSX_contrailsChkBox;P3D_touchdownChkBox;" trims to
+                // "FSX_contrailsChkBox;P3D_touchdownChkBox" and splits into two names. An empty
+                // value gives one empty entry.
+                installedEffectList = installedEffectList.TrimEnd(new char[] { ';' });
+                installedEffects = installedEffectList.Split(new char[] { ';' });
+                rootKey.Close();
+            }
+            catch
+            {
+                // A failed read is reported and clears result. The registry step below still runs
+                // with the single empty entry.
+                System.Windows.Forms.MessageBox.Show("Unable to retreive already installed effects");
+                result = false;
+            }
+
+            foreach (String installedEffect in installedEffects)
+            {
+                // Contains here is the LINQ extension on the array, an exact and case-sensitive
+                // match. Example: installed {"FSX_contrailsChkBox", "P3D_touchdownChkBox"} with
+                // cfgPaths {"FSX_contrailsChkBox"} leaves "P3D_touchdownChkBox;".
+                if (!cfgPaths.Contains(installedEffect))
+                {
+                    // Each kept name gets its own trailing ';', so the value keeps the format the
+                    // read above expects. Names keep their stored order.
+                    newEffectsList = newEffectsList + installedEffect + ';';
+                }
+            }
+            // Only update registry if there is still effects
+            if (newEffectsList.Count() > 0 && uninstallRadioButton.Checked == false)
+            {
+                // Reached only in partial mode with at least one name left. CreateSubKey opens the
+                // key when it already exists, so both values are overwritten in place.
+                // InstalledVersion becomes latestVersion, whatever it held before.
+                try
+                {
+                    RegistryKey rootKey = Registry.LocalMachine;
+                    RegistryKey subKey = rootKey.CreateSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                    subKey.SetValue("InstalledVersion", latestVersion);
+                    subKey.SetValue("InstalledEffects", newEffectsList);
+                    subKey.Close();
+                }
+                catch
+                {
+                    // A failed write only shows this box. Unlike the other registry steps, it
+                    // leaves result unchanged.
+                    System.Windows.Forms.MessageBox.Show("Unable to write to registry the installed effects");
+                }
+            }
+            else
+            {
+                // Reached when no names remain, or whenever uninstall-all is selected. In the
+                // second case the key goes even if names remain.
+                try
+                {
+                    RegistryKey rootKey = Registry.LocalMachine;
+                    // DeleteSubKey throws if the key does not exist or has subkeys of its own.
+                    // Either case lands in the catch, which reports failure through result.
+                    rootKey.DeleteSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                }
+                catch
+                {
+                    result = false;
+                    System.Windows.Forms.MessageBox.Show("Registry not cleaned");
+                }
+            }
+            // True only if every shared-effects removal, the registry read and, when taken, the
+            // key delete all succeeded. Per-file edit failures in the partial branch never change
+            // it.
+            return result;
+        }
+    }
+}
