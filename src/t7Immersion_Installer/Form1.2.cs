@@ -1,10 +1,13 @@
 using Microsoft.Win32;
 using System;
+using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Configuration;
 using System.Deployment.Application;
 using System.IO;
 using System.Linq;
 using System.Management;
+using System.Net;
 using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
@@ -16,6 +19,174 @@ namespace t7Immersion_Installer
     public partial class Form1 : Form
     {
         // start of Form code
+
+        private readonly string productKeyName = Application.ProductName;
+        private readonly string latestVersion = "1.2";
+        // Install paths and the aircraft found in them, filled by DetectInstallation.
+        private string fsxPath, fsxSePath, p3dPath;
+        private bool fsxHas300ER, fsxSeHas300ER, p3dHas300ER;
+        private bool hasFsx, hasFsxSe, hasP3d;
+        // The record's version, and whether it differs from latestVersion.
+        private string installedVersion;
+        private bool isInstalled;
+        // Set only by a login that the licence server granted.
+        private bool canInstall;
+
+        public Form1()
+        {
+            InitializeComponent();
+            lblBuildNum.Text = "v" + latestVersion;
+        }
+
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            bgWorker3.RunWorkerAsync();
+        }
+
+        private void legalChkBox_CheckedChanged(object sender, EventArgs e)
+        {
+            bool agreed = enableCheckBox.Checked;
+            userTextBox.Enabled = agreed;
+            passwordTextBox.Enabled = agreed;
+            credentialsCheckBox.Enabled = agreed;
+            loginBtn.Enabled = agreed;
+        }
+
+        private void OnDownloadButtonClick(object sender, EventArgs e)
+        {
+            userTextBox.Enabled = false;
+            passwordTextBox.Enabled = false;
+            credentialsCheckBox.Enabled = false;
+            loginBtn.Enabled = false;
+            enableCheckBox.Enabled = false;
+            spinningWheelIMG.Visible = true;
+            bgWorker2.RunWorkerAsync(new string[] { userTextBox.Text, passwordTextBox.Text });
+        }
+
+        // Asks the licence server; only a 2xx answer grants the login.
+        private void bgWorker2_DoWork(object sender, DoWorkEventArgs e)
+        {
+            string[] login = (string[])e.Argument;
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.UploadValues(ConfigurationManager.AppSettings["LoginUrl"],
+                        new NameValueCollection { { "user", login[0] }, { "pass", login[1] } });
+                }
+                e.Result = true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Login not granted: " + ex.Message);
+                e.Result = false;
+            }
+        }
+
+        private void OnLoginCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            spinningWheelIMG.Visible = false;
+            if (!(bool)e.Result)
+            {
+                MessageBox.Show("Login failed. Check your ID and password.", "Login",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                enableCheckBox.Enabled = true;
+                legalChkBox_CheckedChanged(sender, e);
+                return;
+            }
+            try
+            {
+                                if (credentialsCheckBox.Checked)
+                {
+                    byte[] entropy = new byte[20];
+                    new RNGCryptoServiceProvider().GetBytes(entropy);
+                    RegistryKey key = Registry.CurrentUser.CreateSubKey(RecordKeyName);
+                    key.SetValue("user", ProtectedData.Protect(Encoding.UTF8.GetBytes(userTextBox.Text),
+                        entropy, DataProtectionScope.CurrentUser));
+                    key.SetValue("pass", ProtectedData.Protect(Encoding.UTF8.GetBytes(passwordTextBox.Text),
+                        entropy, DataProtectionScope.CurrentUser));
+                    key.SetValue("entropy", entropy);
+                    key.Close();
+                }
+                else
+                {
+                    Registry.CurrentUser.DeleteSubKeyTree(RecordKeyName, false);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Unable to save the credentials: " + ex.Message);
+            }
+            canInstall = true;
+            loginPanel.Visible = false;
+            installPanel.Visible = true;
+            PrepareInstallPanel();
+        }
+
+        // Shows which simulators were found and which effects the record names.
+        private void PrepareInstallPanel()
+        {
+            bool hasRecord = DetectInstallation();
+            string[] installedEffects = ReadInstalledEffects();
+            if (hasRecord && !CheckIntegrity(installedEffects))
+            {
+                MessageBox.Show("The aircraft files no longer hold the installed effects. They will be installed again.",
+                    "Integrity check", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Registry.LocalMachine.DeleteSubKeyTree(RecordKeyName, false);
+                hasRecord = DetectInstallation();
+            }
+            foreach (Control c in effectsGroupBox.Controls)
+            {
+                CheckBox box = c as CheckBox;
+                if (box == null)
+                {
+                    continue;
+                }
+                bool found = IsFsxControl(box.Name) ? hasFsx : IsFsxSeControl(box.Name) ? hasFsxSe : IsP3dControl(box.Name) && hasP3d;
+                if (!found)
+                {
+                    box.Checked = false;
+                    box.Enabled = false;
+                }
+                else if (hasRecord)
+                {
+                    box.Checked = installedEffects.Contains(box.Name);
+                }
+            }
+            fsxIMG.Image = hasFsx ? Properties.Resources.fsx : Properties.Resources.fsxDisabled;
+            fsxseIMG.Image = hasFsxSe ? Properties.Resources.fsx : Properties.Resources.fsxDisabled;
+            p3dIMG.Image = hasP3d ? Properties.Resources.p3d : Properties.Resources.p3dDisabled;
+            installControlPanel.Visible = hasRecord;
+            uninstallRadioButton.Enabled = hasRecord;
+            OnModeChanged(this, EventArgs.Empty);
+        }
+
+        private void PerformInstall()
+        {
+            if (ApplyEffectChoice())
+            {
+                MessageBox.Show(@"777 Immersion Installed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                MessageBox.Show(@"Error Occurs during install. Some effects weren't installed/removed",
+                    "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            Application.Exit();
+        }
+
+        // Installs the checked effects, then takes out the recorded ones whose boxes were unchecked.
+        private bool ApplyEffectChoice()
+        {
+            string[] installedEffects = ReadInstalledEffects();
+            if (!InstallEffects(installedEffects))
+            {
+                return false;
+            }
+            string[] removed = installedEffects.Where(name => name != null
+                && effectsGroupBox.Controls[name] is CheckBox && !((CheckBox)effectsGroupBox.Controls[name]).Checked).ToArray();
+            return removed.Length == 0 || unInstall(removed);
+        }
 
         private void OnActionButtonClick(object sender, EventArgs e)
         {
@@ -64,7 +235,7 @@ namespace t7Immersion_Installer
                             return;
                         }
                     }
-                    if (UninstallEffects(sfx))
+                    if (unInstall(sfx))
                     {
                         progressBar.Visible = false;
                         actionButton.Text = "777 Immersion was uninstalled";
@@ -567,7 +738,7 @@ namespace t7Immersion_Installer
                 {
                     // Files are checked only for simulators whose name appears in the saved effect
                     // list, so an edition installed without this add-on is never flagged.
-                    if (Array.Exists(fsfx, IsFsxNamed))
+                    if (Array.Exists(fsfx, IsFsxName))
                     {
                         string[] aircraftCFG;
                         if (fsxHas300ER)
@@ -626,7 +797,7 @@ namespace t7Immersion_Installer
             {
                 try
                 {
-                    if (Array.Exists(fsfx, IsFsxSeNamed))
+                    if (Array.Exists(fsfx, IsFsxSeName))
                     {
                         string[] aircraftCFG;
                         if (fsxSeHas300ER)
@@ -680,7 +851,7 @@ namespace t7Immersion_Installer
             {
                 try
                 {
-                    if (Array.Exists(fsfx, IsP3dNamed))
+                    if (Array.Exists(fsfx, IsP3dName))
                     {
                         string[] aircraftCFG;
                         if (p3dHas300ER)

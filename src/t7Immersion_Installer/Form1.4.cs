@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Deployment.Application;
 using Microsoft.Win32;
@@ -175,6 +177,63 @@ namespace t7Immersion_Installer {
         }
         private static bool IsP3dName(string name) {
             return name.StartsWith("P3D_");
+        }
+        /// <summary>
+        /// The key of the install record under HKLM, and of the saved login under HKCU.
+        /// </summary>
+        private string RecordKeyName {
+            get { return "SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + productKeyName; }
+        }
+        /// <summary>
+        /// Finds each simulator and its 777 folders, then reads the install record. Returns false
+        /// when there is no record.
+        /// </summary>
+        private bool DetectInstallation() {
+            fsxPath = ReadSetupPath("SOFTWARE\\Microsoft\\Microsoft Games\\Flight Simulator\\10.0");
+            fsxSePath = ReadSetupPath("SOFTWARE\\Microsoft\\Microsoft Games\\Flight Simulator - Steam Edition\\10.0");
+            p3dPath = ReadSetupPath("SOFTWARE\\Lockheed Martin\\Prepar3D v2");
+            hasFsx = HasAircraft(fsxPath, "PMDG 777-200LR");
+            hasFsxSe = HasAircraft(fsxSePath, "PMDG 777-200LR");
+            hasP3d = HasAircraft(p3dPath, "PMDG 777-200LR");
+            fsxHas300ER = HasAircraft(fsxPath, "PMDG 777-300ER");
+            fsxSeHas300ER = HasAircraft(fsxSePath, "PMDG 777-300ER");
+            p3dHas300ER = HasAircraft(p3dPath, "PMDG 777-300ER");
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RecordKeyName)) {
+                if (key == null) {
+                    return false;
+                }
+                installedVersion = (string)key.GetValue("InstalledVersion");
+                isInstalled = installedVersion != latestVersion;
+                return true;
+            }
+        }
+        private static string ReadSetupPath(string keyName) {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(keyName)) {
+                return (key == null) ? null : (string)key.GetValue("SetupPath");
+            }
+        }
+        private static bool HasAircraft(string simPath, string folder) {
+            return simPath != null && Directory.Exists(simPath + "\\SimObjects\\Airplanes\\" + folder);
+        }
+        /// <summary>
+        /// The record's effect names; one null entry when there is no list.
+        /// </summary>
+        private string[] ReadInstalledEffects() {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RecordKeyName)) {
+                string effects = (key == null) ? null : (string)key.GetValue("InstalledEffects");
+                return (effects == null) ? new string[] { null } : effects.TrimEnd(';').Split(';');
+            }
+        }
+        private bool HasInstalledEffects() {
+            return ReadInstalledEffects().Any(name => !String.IsNullOrEmpty(name));
+        }
+        /// <summary>
+        /// Extracts every entry of the archive below the folder, overwriting what is there.
+        /// </summary>
+        private static void UnZipFiles(byte[] archive, string folder) {
+            using (MemoryStream stream = new MemoryStream(archive)) {
+                new FastZip().ExtractZip(stream, folder, FastZip.Overwrite.Always, null, null, null, false, false);
+            }
         }
     }
 }

@@ -52,7 +52,7 @@ namespace t7Immersion_Installer
                 }
                 if (this.hasFsx)
                 {
-                    if (!installedEffects.Any(name => Form1.HasFsxPrefix(name)))
+                    if (!installedEffects.Any(name => Form1.IsFsxName(name)))
                     {
                         if (!this.InstallEffects("FSX"))
                         {
@@ -64,7 +64,7 @@ namespace t7Immersion_Installer
                 }
                 if (this.hasFsxSe)
                 {
-                    if (!installedEffects.Any(name => Form1.HasFsxSePrefix(name)))
+                    if (!installedEffects.Any(name => Form1.IsFsxSeName(name)))
                     {
                         if (!this.InstallEffects("FSXSE"))
                         {
@@ -76,7 +76,7 @@ namespace t7Immersion_Installer
                 }
                 if (this.hasP3d)
                 {
-                    if (!installedEffects.Any(name => Form1.HasP3dPrefix(name)))
+                    if (!installedEffects.Any(name => Form1.IsP3dName(name)))
                     {
                         if (!this.InstallEffects("P3D"))
                         {
