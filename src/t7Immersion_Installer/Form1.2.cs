@@ -96,7 +96,7 @@ namespace t7Immersion_Installer
             }
             try
             {
-                                if (credentialsCheckBox.Checked)
+                if (credentialsCheckBox.Checked)
                 {
                     byte[] entropy = new byte[20];
                     new RNGCryptoServiceProvider().GetBytes(entropy);
