@@ -111,11 +111,6 @@ namespace t7Immersion_Installer.Tests
             }
         }
 
-        public CheckBox Box(string name)
-        {
-            return (CheckBox)Get<GroupBox>("effectsGroupBox").Controls[name];
-        }
-
         public object Record(string value)
         {
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RecordKey))
@@ -142,7 +137,7 @@ namespace t7Immersion_Installer.Tests
             }
         }
 
-        public static void WaitFor(Func<bool> done)
+        private static void WaitFor(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done())

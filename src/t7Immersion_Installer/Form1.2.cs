@@ -184,7 +184,7 @@ namespace t7Immersion_Installer
                 return false;
             }
             string[] removed = installedEffects.Where(name => name != null
-                && effectsGroupBox.Controls[name] is CheckBox && !((CheckBox)effectsGroupBox.Controls[name]).Checked).ToArray();
+                && effectsGroupBox.Controls[name] is CheckBox box && !box.Checked).ToArray();
             return removed.Length == 0 || unInstall(removed);
         }
 
