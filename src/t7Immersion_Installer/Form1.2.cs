@@ -165,7 +165,7 @@ namespace t7Immersion_Installer
         {
             if (ApplyEffectChoice())
             {
-                MessageBox.Show(@"777 Immersion Installed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(@"Effects Installed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
