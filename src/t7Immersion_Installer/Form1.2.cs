@@ -135,13 +135,8 @@ namespace t7Immersion_Installer
                 Registry.LocalMachine.DeleteSubKeyTree(RecordKeyName, false);
                 hasRecord = DetectInstallation();
             }
-            foreach (Control c in effectsGroupBox.Controls)
+            foreach (CheckBox box in effectsGroupBox.Controls.OfType<CheckBox>())
             {
-                CheckBox box = c as CheckBox;
-                if (box == null)
-                {
-                    continue;
-                }
                 bool found = IsFsxControl(box.Name) ? hasFsx : IsFsxSeControl(box.Name) ? hasFsxSe : IsP3dControl(box.Name) && hasP3d;
                 if (!found)
                 {
@@ -183,8 +178,8 @@ namespace t7Immersion_Installer
             {
                 return false;
             }
-            string[] removed = installedEffects.Where(name => name != null
-                && effectsGroupBox.Controls[name] is CheckBox box && !box.Checked).ToArray();
+            string[] removed = installedEffects.Where(name =>
+                effectsGroupBox.Controls[name] is CheckBox box && !box.Checked).ToArray();
             return removed.Length == 0 || unInstall(removed);
         }
 
