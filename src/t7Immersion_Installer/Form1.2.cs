@@ -780,6 +780,7 @@ namespace t7Immersion_Installer
                 catch
                 {
                     MessageBox.Show(@"Error during the FSX intergrity check");
+                    return false;
                 }
                 Console.WriteLine("Intergrity Check FSX Ended");
             }
@@ -834,6 +835,7 @@ namespace t7Immersion_Installer
                 catch
                 {
                     MessageBox.Show(@"Error during the FSX:SE intergrity check");
+                    return false;
                 }
                 Console.WriteLine("Intergrity Check FSX:SE Ended");
             }
@@ -888,6 +890,7 @@ namespace t7Immersion_Installer
                 catch
                 {
                     MessageBox.Show(@"Error during the P3D intergrity check");
+                    return false;
                 }
                 Console.WriteLine("Intergrity Check P3D Ended");
             }
