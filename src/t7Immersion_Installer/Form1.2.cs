@@ -227,6 +227,7 @@ namespace t7Immersion_Installer
                         catch
                         {
                             MessageBox.Show("Unable to retreive already installed effects");
+                            Application.Exit();
                             return;
                         }
                     }
