@@ -2337,29 +2337,29 @@ namespace t7Immersion_Installer
                 }
             }
 
-            // Starts as one empty entry, so the filter below still has one item to walk when the
-            // read fails.
-            string[] installedEffects = new string[] { "" };
+            // Starts empty, so when the read fails no name is kept and the key is deleted below
+            // rather than rewritten.
+            string[] installedEffects = new string[0];
             string newEffectsList = "";
             try
             {
-                // A missing key makes rootKey null. A missing value makes the cast yield null, and
-                // a non-string value makes the cast throw. Each of these ends in the catch below,
-                // leaving installedEffects as a single empty entry.
+                // A missing key makes rootKey null. A missing or non-string value makes
+                // installedEffectList null once the key is closed. Each of these ends in the catch
+                // below, leaving installedEffects empty.
                 RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
-                string installedEffectList = (string)rootKey.GetValue("InstalledEffects");
+                string installedEffectList = rootKey.GetValue("InstalledEffects") as string;
+                rootKey.Close();
                 // The stored list ends each name with ';'. Example:
                 // "FSX_contrailsChkBox;P3D_touchdownChkBox;" trims to
                 // "FSX_contrailsChkBox;P3D_touchdownChkBox" and splits into two names. An empty
                 // value gives one empty entry.
                 installedEffectList = installedEffectList.TrimEnd(new char[] { ';' });
                 installedEffects = installedEffectList.Split(new char[] { ';' });
-                rootKey.Close();
             }
             catch
             {
                 // A failed read is reported and clears result. The registry step below still runs
-                // with the single empty entry.
+                // with no entry, so it deletes the key.
                 System.Windows.Forms.MessageBox.Show("Unable to retreive already installed effects");
                 result = false;
             }
@@ -2392,9 +2392,10 @@ namespace t7Immersion_Installer
                 }
                 catch
                 {
-                    // A failed write only shows this box. Unlike the other registry steps, it
-                    // leaves result unchanged.
+                    // A failed write shows this box and, like the other registry steps, clears
+                    // result.
                     System.Windows.Forms.MessageBox.Show("Unable to write to registry the installed effects");
+                    result = false;
                 }
             }
             else
@@ -2414,8 +2415,8 @@ namespace t7Immersion_Installer
                     System.Windows.Forms.MessageBox.Show("Registry not cleaned");
                 }
             }
-            // True only if every shared-effects removal, the registry read and, when taken, the
-            // key delete all succeeded. Per-file edit failures in the partial branch never change
+            // True only if every shared-effects removal, the registry read and the key write or
+            // delete taken all succeeded. Per-file edit failures in the partial branch never change
             // it.
             return result;
         }
