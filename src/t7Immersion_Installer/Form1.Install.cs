@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Text;
 using System.IO;
@@ -12,20 +13,20 @@ namespace t7Immersion_Installer
 
         private bool InstallEffects(string[] installedEffects)
         {
-            if (this.HasInstalledEffects() && installedEffects[0] != null)
+            if (HasInstalledEffects() && installedEffects[0] != null)
             {
-                if (this.isInstalled)
+                if (isInstalled)
                 {
-                    string version = this.installedVersion;
+                    string version = installedVersion;
                     if (version == "1.1")
                     {
-                        if (this.hasFsx)
+                        if (hasFsx)
                         {
                             Console.WriteLine("Upgrading FSX Common files");
                             UnZipFiles(Properties.Resources.Effects, fsxPath);
                             UnZipFiles(Properties.Resources.RealEffects, fsxPath);
                         }
-                        if (this.hasFsxSe)
+                        if (hasFsxSe)
                         {
                             Console.WriteLine("Upgrading FSX:SE Common files");
                             UnZipFiles(Properties.Resources.Effects, fsxSePath);
@@ -34,7 +35,7 @@ namespace t7Immersion_Installer
                     }
                     else if (version == "1.0")
                     {
-                        if (this.hasFsx)
+                        if (hasFsx)
                         {
                             Console.WriteLine("Upgrading FSX Common files");
                             UnZipFiles(Properties.Resources.Effects, fsxPath);
@@ -50,11 +51,11 @@ namespace t7Immersion_Installer
                 {
                     Console.WriteLine("Nothing upgradable for Common files");
                 }
-                if (this.hasFsx)
+                if (hasFsx)
                 {
-                    if (!installedEffects.Any(name => Form1.IsFsxName(name)))
+                    if (!installedEffects.Any(name => IsFsxName(name)))
                     {
-                        if (!this.InstallEffects("FSX"))
+                        if (!InstallEffects("FSX"))
                         {
                             MessageBox.Show("Error occur during the installation of FSX Base Pack");
                             return false;
@@ -62,11 +63,11 @@ namespace t7Immersion_Installer
                         Console.WriteLine("Base pack successfully installed in FSX");
                     }
                 }
-                if (this.hasFsxSe)
+                if (hasFsxSe)
                 {
-                    if (!installedEffects.Any(name => Form1.IsFsxSeName(name)))
+                    if (!installedEffects.Any(name => IsFsxSeName(name)))
                     {
-                        if (!this.InstallEffects("FSXSE"))
+                        if (!InstallEffects("FSXSE"))
                         {
                             MessageBox.Show("Error occur during the installation of FSX:SE Base Pack");
                             return false;
@@ -74,11 +75,11 @@ namespace t7Immersion_Installer
                         Console.WriteLine("Base pack successfully installed in FSX:SE");
                     }
                 }
-                if (this.hasP3d)
+                if (hasP3d)
                 {
-                    if (!installedEffects.Any(name => Form1.IsP3dName(name)))
+                    if (!installedEffects.Any(name => IsP3dName(name)))
                     {
-                        if (!this.InstallEffects("P3D"))
+                        if (!InstallEffects("P3D"))
                         {
                             MessageBox.Show("Error occur during the installation of P3D Base Pack");
                             return false;
@@ -89,27 +90,27 @@ namespace t7Immersion_Installer
             }
             else
             {
-                if (this.hasFsx)
+                if (hasFsx)
                 {
-                    if (!this.InstallEffects("FSX"))
+                    if (!InstallEffects("FSX"))
                     {
                         MessageBox.Show("Error occur during the installation of FSX Base Pack");
                         return false;
                     }
                     Console.WriteLine("Base pack successfully installed in FSX");
                 }
-                if (this.hasFsxSe)
+                if (hasFsxSe)
                 {
-                    if (!this.InstallEffects("FSXSE"))
+                    if (!InstallEffects("FSXSE"))
                     {
                         MessageBox.Show("Error occur during the installation of FSX:SE Base Pack");
                         return false;
                     }
                     Console.WriteLine("Base pack successfully installed in FSX:SE");
                 }
-                if (this.hasP3d)
+                if (hasP3d)
                 {
-                    if (!this.InstallEffects("P3D"))
+                    if (!InstallEffects("P3D"))
                     {
                         MessageBox.Show("Error occur during the installation of P3D Base Pack");
                         return false;
@@ -118,13 +119,13 @@ namespace t7Immersion_Installer
                 }
             }
             string effectsList = "";
-            foreach (Control control in this.effectsGroupBox.Controls)
+            foreach (Control control in effectsGroupBox.Controls)
             {
                 if (control is CheckBox && ((CheckBox)control).Checked)
                 {
                     effectsList += control.Name + ";";
                     string[] fsxCfgFiles;
-                    if (this.fsxHas300ER)
+                    if (fsxHas300ER)
                     {
                         fsxCfgFiles = new string[]
                         {
@@ -142,7 +143,7 @@ namespace t7Immersion_Installer
                         };
                     }
                     string[] fsxSeCfgFiles;
-                    if (this.fsxSeHas300ER)
+                    if (fsxSeHas300ER)
                     {
                         fsxSeCfgFiles = new string[]
                         {
@@ -160,7 +161,7 @@ namespace t7Immersion_Installer
                         };
                     }
                     string[] p3dCfgFiles;
-                    if (this.p3dHas300ER)
+                    if (p3dHas300ER)
                     {
                         p3dCfgFiles = new string[]
                         {
@@ -179,9 +180,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_touchdownChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Touchdown Effect");
                             }
@@ -236,9 +237,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_contrailsChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Contrails Effect");
                             }
@@ -321,9 +322,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_coldStartChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Cold Start Effect");
                             }
@@ -377,9 +378,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_engineSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for Engine Jet Wash Effect");
                             }
@@ -504,7 +505,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isTouchdownFound && isSmoke1Found != false && isSmoke93Found != false && isSmoke96Found != false)
+                                    if (isTouchdownFound && isSmoke1Found && isSmoke93Found && isSmoke96Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -514,13 +515,7 @@ namespace t7Immersion_Installer
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding Engine Jet Wash effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex
-                                    }));
+                                    MessageBox.Show("Error occur while adding Engine Jet Wash effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -528,9 +523,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_engineCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for Engine Condensation Effect");
                             }
@@ -625,9 +620,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_latBlastChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Lateral Jet Blast on Rotation Effect");
                             }
@@ -701,13 +696,13 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_wingCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 if (installedVersion == "1.0")
                                 {
-                                    if (this.hasFsx)
+                                    if (hasFsx)
                                     {
                                         Console.WriteLine("Upgrading FSX Wing Condensation Effects");
                                         foreach (string cfgFile in fsxCfgFiles)
@@ -831,7 +826,7 @@ namespace t7Immersion_Installer
                                                     if (match.Success)
                                                     {
                                                         int slot = int.Parse(match.Groups[1].ToString());
-                                                        if ((slot == 28 && slot == 28) || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
+                                                        if (slot == 28 || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
                                                         {
                                                             continue;
                                                         }
@@ -845,7 +840,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke27Found && isSmoke31Found != false && isSmoke70Found != false)
+                                    if (isSmoke27Found && isSmoke31Found && isSmoke70Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -863,9 +858,9 @@ namespace t7Immersion_Installer
                     }
                     if (control.Name == "FSX_volLightChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Volumetric Lighting Effect");
                             }
@@ -1046,7 +1041,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke39Found && isSmoke49Found != false && isSmoke74Found != false && isSmoke77Found != false && isSmoke82Found != false && isSmoke94Found != false)
+                                    if (isSmoke39Found && isSmoke49Found && isSmoke74Found && isSmoke77Found && isSmoke82Found && isSmoke94Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -1064,9 +1059,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSX_wfeVorticesChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Wing Flaps Engine Vorticies Effect");
                             }
@@ -1145,7 +1140,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke35Found && isSmoke47Found != false && isSmoke75Found != false && isSmoke97Found != false)
+                                    if (isSmoke35Found && isSmoke47Found && isSmoke75Found && isSmoke97Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -1163,9 +1158,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSX_brakeDustChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Brake Dust Effect");
                             }
@@ -1225,9 +1220,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSX_engWaterSpoutChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Engine Water Spout Effect");
                             }
@@ -1308,15 +1303,9 @@ namespace t7Immersion_Installer
                                     MessageBox.Show("Unable to add FSX Engine Water Spout effect to aircraft.cfg " + cfgFile);
                                     continue;
                                 }
-                                catch (Exception ex2)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding FSX Engine Water Spout effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex2
-                                    }));
+                                    MessageBox.Show("Error occur while adding FSX Engine Water Spout effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -1324,9 +1313,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSX_raindropFusChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Raindrop from fuselage Effect");
                             }
@@ -1388,9 +1377,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSX_wheelSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX Wheel Spray Effect");
                             }
@@ -1456,9 +1445,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_touchdownChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Touchdown Effect");
                             }
@@ -1511,9 +1500,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_contrailsChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Contrails Effect");
                             }
@@ -1596,9 +1585,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_coldStartChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Cold Start Effect");
                             }
@@ -1652,9 +1641,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_engineSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Engine Jet Wash Effect");
                             }
@@ -1779,7 +1768,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isTouchdownFound && isSmoke1Found != false && isSmoke93Found != false && isSmoke96Found != false)
+                                    if (isTouchdownFound && isSmoke1Found && isSmoke93Found && isSmoke96Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -1787,15 +1776,9 @@ namespace t7Immersion_Installer
                                     MessageBox.Show("Unable to add FSX:SE Engine Jet Wash effect to aircraft.cfg " + cfgFile);
                                     continue;
                                 }
-                                catch (Exception ex3)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding Engine Jet Wash effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex3
-                                    }));
+                                    MessageBox.Show("Error occur while adding Engine Jet Wash effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -1803,9 +1786,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_engineCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Engine Condensation Effect");
                             }
@@ -1900,9 +1883,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_latBlastChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Lateral Jet Blast on Rotation Effect");
                             }
@@ -1976,9 +1959,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_wingCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Wing Condensation Effects");
                             }
@@ -2036,7 +2019,7 @@ namespace t7Immersion_Installer
                                                     if (match.Success)
                                                     {
                                                         int slot = int.Parse(match.Groups[1].ToString());
-                                                        if ((slot == 28 && slot == 28) || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
+                                                        if (slot == 28 || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
                                                         {
                                                             continue;
                                                         }
@@ -2050,7 +2033,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke27Found && isSmoke31Found != false && isSmoke70Found != false)
+                                    if (isSmoke27Found && isSmoke31Found && isSmoke70Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -2068,9 +2051,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_volLightChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Volumetric Lighting Effect");
                             }
@@ -2251,7 +2234,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke39Found && isSmoke49Found != false && isSmoke74Found != false && isSmoke77Found != false && isSmoke82Found != false && isSmoke94Found != false)
+                                    if (isSmoke39Found && isSmoke49Found && isSmoke74Found && isSmoke77Found && isSmoke82Found && isSmoke94Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -2269,9 +2252,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_wfeVorticesChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Wing Flaps Engine Vorticies Effect");
                             }
@@ -2350,7 +2333,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke35Found && isSmoke47Found != false && isSmoke75Found != false && isSmoke97Found != false)
+                                    if (isSmoke35Found && isSmoke47Found && isSmoke75Found && isSmoke97Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -2368,9 +2351,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_brakeDustChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Brake Dust Effect");
                             }
@@ -2430,9 +2413,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_engWaterSpoutChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Engine Water Spout Effect");
                             }
@@ -2513,15 +2496,9 @@ namespace t7Immersion_Installer
                                     MessageBox.Show("Unable to add FSX:SE Engine Water Spout effect to aircraft.cfg " + cfgFile);
                                     continue;
                                 }
-                                catch (Exception ex4)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding FSX:SE Engine Water Spout effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex4
-                                    }));
+                                    MessageBox.Show("Error occur while adding FSX:SE Engine Water Spout effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -2529,9 +2506,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_raindropFusChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Raindrop from fuselage Effect");
                             }
@@ -2593,9 +2570,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "FSXSE_wheelSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for FSX:SE Wheel Spray Effect");
                             }
@@ -2661,9 +2638,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_touchdownChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Touchdown Effect");
                             }
@@ -2716,9 +2693,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_contrailsChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Contrails Effect");
                             }
@@ -2801,9 +2778,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_coldStartChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Cold Start Effect");
                             }
@@ -2857,9 +2834,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_engineSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Engine Jet Wash Effect");
                             }
@@ -2984,7 +2961,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isTouchdownFound && isSmoke1Found != false && isSmoke93Found != false && isSmoke96Found != false)
+                                    if (isTouchdownFound && isSmoke1Found && isSmoke93Found && isSmoke96Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -2992,15 +2969,9 @@ namespace t7Immersion_Installer
                                     MessageBox.Show("Unable to add P3D Engine Jet Wash effect to aircraft.cfg " + cfgFile);
                                     continue;
                                 }
-                                catch (Exception ex5)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding Engine Jet Wash effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex5
-                                    }));
+                                    MessageBox.Show("Error occur while adding Engine Jet Wash effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -3008,9 +2979,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_engineCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for Engine Condensation Effect");
                             }
@@ -3105,9 +3076,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_latBlastChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Lateral Jet Blast on Rotation Effect");
                             }
@@ -3181,9 +3152,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_wingCondChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Wing Condensation Effects");
                             }
@@ -3241,7 +3212,7 @@ namespace t7Immersion_Installer
                                                     if (match.Success)
                                                     {
                                                         int slot = int.Parse(match.Groups[1].ToString());
-                                                        if ((slot == 28 && slot == 28) || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
+                                                        if (slot == 28 || (slot > 31 && slot < 35) || (slot > 69 && slot < 72))
                                                         {
                                                             continue;
                                                         }
@@ -3255,7 +3226,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke27Found && isSmoke31Found != false && isSmoke70Found != false)
+                                    if (isSmoke27Found && isSmoke31Found && isSmoke70Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -3273,9 +3244,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_volLightChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Volumetric Lighting Effect");
                             }
@@ -3456,7 +3427,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke39Found && isSmoke49Found != false && isSmoke74Found != false && isSmoke77Found != false && isSmoke82Found != false && isSmoke94Found != false)
+                                    if (isSmoke39Found && isSmoke49Found && isSmoke74Found && isSmoke77Found && isSmoke82Found && isSmoke94Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -3474,9 +3445,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_wfeVorticesChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Wing Flaps Engine Vorticies Effect");
                             }
@@ -3555,7 +3526,7 @@ namespace t7Immersion_Installer
                                             stringBuilder.Append(line + "\r\n");
                                         }
                                     }
-                                    if (isSmoke35Found && isSmoke47Found != false && isSmoke75Found != false && isSmoke97Found != false)
+                                    if (isSmoke35Found && isSmoke47Found && isSmoke75Found && isSmoke97Found)
                                     {
                                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                                         continue;
@@ -3573,9 +3544,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_brakeDustChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Brake Dust Effect");
                             }
@@ -3635,9 +3606,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_engWaterSpoutChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Engine Water Spout Effect");
                             }
@@ -3718,15 +3689,9 @@ namespace t7Immersion_Installer
                                     MessageBox.Show("Unable to add P3D Engine Water Spout effect to aircraft.cfg " + cfgFile);
                                     continue;
                                 }
-                                catch (Exception ex6)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(string.Concat(new object[]
-                                    {
-                                        "Error occur while adding P3D Engine Water Spout effect to aircraft.cfg ",
-                                        cfgFile,
-                                        "Error ",
-                                        ex6
-                                    }));
+                                    MessageBox.Show("Error occur while adding P3D Engine Water Spout effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     continue;
                                 }
                             }
@@ -3734,9 +3699,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_raindropFusChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Raindrop from fuselage Effect");
                             }
@@ -3798,9 +3763,9 @@ namespace t7Immersion_Installer
                     }
                     else if (control.Name == "P3D_wheelSprayChkBox")
                     {
-                        if (Array.IndexOf<string>(installedEffects, control.Name) > -1)
+                        if (Array.IndexOf(installedEffects, control.Name) > -1)
                         {
-                            if (this.isInstalled)
+                            if (isInstalled)
                             {
                                 Console.WriteLine("Nothing to upgrade for P3D Wheel Spray Effect");
                             }
@@ -3868,9 +3833,9 @@ namespace t7Immersion_Installer
             }
             try
             {
-                Microsoft.Win32.RegistryKey localMachine = Microsoft.Win32.Registry.LocalMachine;
-                Microsoft.Win32.RegistryKey subKey = localMachine.CreateSubKey("SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + this.productKeyName);
-                subKey.SetValue("InstalledVersion", this.latestVersion);
+                RegistryKey localMachine = Registry.LocalMachine;
+                RegistryKey subKey = localMachine.CreateSubKey(RecordKeyName);
+                subKey.SetValue("InstalledVersion", latestVersion);
                 subKey.SetValue("InstalledEffects", effectsList);
                 subKey.Close();
             }
