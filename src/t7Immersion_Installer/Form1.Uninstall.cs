@@ -17,16 +17,16 @@ namespace t7Immersion_Installer
     {
         /// <summary>
         /// Removes installed effects and then updates or deletes the registry record of them. With
-        /// uninstallRadioButton checked, the entries in cfgPaths only decide which simulators get
+        /// uninstallRadioButton checked, the names in effects only decide which simulators get
         /// their shared effects removed. Otherwise each entry names one effect for one simulator,
         /// and that effect is taken out of every 777 aircraft.cfg for that simulator. Error message
         /// boxes are modal, so the method waits on the user whenever one is shown.
         /// </summary>
-        private bool unInstall(string[] cfgPaths)
+        private bool unInstall(string[] effects)
         {
             bool result = true;
 
-            // In this branch cfgPaths is used only to pick simulators. No aircraft.cfg is edited
+            // In this branch effects is used only to pick simulators. No aircraft.cfg is edited
             // here.
             if (uninstallRadioButton.Checked)
             {
@@ -34,17 +34,17 @@ namespace t7Immersion_Installer
                 bool FSXSEexist = false;
                 bool P3Dexist = false;
                 
-                foreach (string cfgPath in cfgPaths)
+                foreach (string effect in effects)
                 {
                     // The match is ordinal and case-sensitive. An FSXSE entry never contains
                     // "FSX_", because "SE" sits between "FSX" and the underscore. So
                     // "FSXSE_contrailsChkBox" sets only FSXSEexist. Each flag turns true on the
                     // first matching entry, and duplicates change nothing.
-                    if (cfgPath.Contains("FSX_"))
+                    if (effect.Contains("FSX_"))
                     { FSXexist = true; }
-                    if (cfgPath.Contains("FSXSE_"))
+                    if (effect.Contains("FSXSE_"))
                     { FSXSEexist = true; }
-                    if (cfgPath.Contains("P3D_"))
+                    if (effect.Contains("P3D_"))
                     { P3Dexist = true; }
                 }
 
@@ -82,11 +82,11 @@ namespace t7Immersion_Installer
                     // PrecipitFX is only detected, never changed. The message shows only when the
                     // key exists and has an InstalledVersion value. An exception while reading is
                     // logged and ignored, so it never affects result.
-                    RegistryKey PFX_rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\PrecipitFX");
-                    if (PFX_rootKey != null)
+                    RegistryKey precipitFxKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\PrecipitFX");
+                    if (precipitFxKey != null)
                     {
-                        Object PFX_Idir = PFX_rootKey.GetValue("InstalledVersion");
-                        if (PFX_Idir != null)
+                        Object precipitFxVersion = precipitFxKey.GetValue("InstalledVersion");
+                        if (precipitFxVersion != null)
                         {
                             System.Windows.Forms.MessageBox.Show("If you want the PrecipitFX effects on the PMDG 777 please run the PrecipitFX installer and click Rescan for new aircraft.", "PrecipitFX Installed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -102,9 +102,9 @@ namespace t7Immersion_Installer
                 // Entries are handled in list order, and each is independent, so a failure on one
                 // does not stop the rest. The prefix in the case name selects which simulator's
                 // file list is edited.
-                foreach (string effect in cfgPaths)
+                foreach (string effect in effects)
                 {
-                    string[] FSX_777_tmp, FSXSE_777_tmp, P3D_777_tmp;
+                    string[] fsxCfgFiles, fsxSeCfgFiles, p3dCfgFiles;
 
                     // The file lists depend only on the 300ER flags and the install paths, so
                     // every pass of the loop builds the same lists. The 300ER file is included
@@ -112,7 +112,7 @@ namespace t7Immersion_Installer
                     // missing file is caught per file below.
                     if (fsxHas300ER)
                     {
-                        FSX_777_tmp = new string[] {
+                        fsxCfgFiles = new string[] {
                                 fsxPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                                 fsxPath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
                                 fsxPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
@@ -120,7 +120,7 @@ namespace t7Immersion_Installer
                     }
                     else
                     {
-                        FSX_777_tmp = new string[] {
+                        fsxCfgFiles = new string[] {
                             fsxPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                             fsxPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
                         };
@@ -129,7 +129,7 @@ namespace t7Immersion_Installer
                     // Same rule for FSX:SE, using fsxSePath and fsxSeHas300ER.
                     if (fsxSeHas300ER)
                     {
-                        FSXSE_777_tmp = new string[] {
+                        fsxSeCfgFiles = new string[] {
                                 fsxSePath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                                 fsxSePath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
                                 fsxSePath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
@@ -137,7 +137,7 @@ namespace t7Immersion_Installer
                     }
                     else
                     {
-                        FSXSE_777_tmp = new string[] {
+                        fsxSeCfgFiles = new string[] {
                             fsxSePath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                             fsxSePath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
                         };
@@ -146,7 +146,7 @@ namespace t7Immersion_Installer
                     // Same rule for P3D, using p3dPath and p3dHas300ER.
                     if (p3dHas300ER)
                     {
-                        P3D_777_tmp = new string[] {
+                        p3dCfgFiles = new string[] {
                                 p3dPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                                 p3dPath+@"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
                                 p3dPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
@@ -154,7 +154,7 @@ namespace t7Immersion_Installer
                     }
                     else
                     {
-                        P3D_777_tmp = new string[] {
+                        p3dCfgFiles = new string[] {
                             p3dPath+@"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                             p3dPath+@"\SimObjects\Airplanes\PMDG 777F\aircraft.cfg"
                         };
@@ -172,7 +172,7 @@ namespace t7Immersion_Installer
                     {
                         case "FSX_touchdownChkBox":
                              System.Console.WriteLine("Uninstalling FSX Touchdown effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                              {
                                  try
                                  {
@@ -182,7 +182,7 @@ namespace t7Immersion_Installer
                                      // ReadAllLines strips the line endings, and every kept line
                                      // gets "\r\n" back below. The file is written with the same
                                      // Encoding.Default it was read with.
-                                     string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                     string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                      foreach (string line in cfglines)
                                      {
                                          // The header must stand alone, bounded by start or
@@ -215,11 +215,11 @@ namespace t7Immersion_Installer
                                      // only a console line records it.
                                      if (change == true)
                                      {
-                                         File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                         File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove FSX touchdown effect from aircraft.cfg " + FSX_777);
+                                         System.Console.WriteLine("Unable to remove FSX touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
@@ -228,19 +228,19 @@ namespace t7Immersion_Installer
                                      // Any failure for this file is only logged, including a
                                      // missing aircraft.cfg for a variant that is not present. The
                                      // loop moves on to the next file and result is not changed.
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSX_777);
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "FSX_contrailsChkBox":
                              System.Console.WriteLine("Uninstalling FSX Contrails effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
                                         bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
@@ -268,16 +268,16 @@ namespace t7Immersion_Installer
                                                     Match m = regex.Match(line);
                                                     if (m.Success)
                                                     {
-                                                        string sremve = m.Groups[1].ToString();
+                                                        string slotText = m.Groups[1].ToString();
                                                         // A digit run too large for Int32 makes Parse throw
                                                         // OverflowException. The catch below then logs it,
                                                         // and this file is left unwritten because nothing is
                                                         // written before the loop ends.
-                                                        int remove = Int32.Parse(sremve);
+                                                        int slot = Int32.Parse(slotText);
                                                         // Slots 64 to 66 belong to contrails. Example:
                                                         // "smoke.65=..." is swapped for the fx_dummy line,
                                                         // and "smoke.67=..." is kept.
-                                                        if ((remove > 63) && (remove < 67))
+                                                        if ((slot > 63) && (slot < 67))
                                                         {
                                                             // The slot is kept but pointed at fx_dummy with zero
                                                             // offsets, so the index stays present in the file.
@@ -285,7 +285,7 @@ namespace t7Immersion_Installer
                                                             // padded "smoke.07" comes back as "smoke.7", and an
                                                             // upper-case "Smoke" comes back lower-case. The
                                                             // literal holds tab characters between the fields.
-                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                            sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                         }
                                                         else
                                                         {
@@ -305,24 +305,24 @@ namespace t7Immersion_Installer
                                         }
                                         // The file is rewritten even when no line matched. A last
                                         // line that had no line break gains one.
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Contrails effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_coldStartChkBox":
                              System.Console.WriteLine("Uninstalling FSX Cold Start effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
                                         bool change = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -344,31 +344,31 @@ namespace t7Immersion_Installer
                                         // With no startup line found, the file is not rewritten.
                                         if (change == true)
                                         {
-                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove FSX Cold Start effect from aircraft.cfg " + FSX_777);
+                                            System.Console.WriteLine("Unable to Remove FSX Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Cold Start effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engineSprayChkBox":
                              System.Console.WriteLine("Uninstalling FSX Engine spray effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         bool isEngSnowFound = false;
                                         bool isEngWetFound = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             // Both section flags can be true at once, and neither
@@ -381,7 +381,7 @@ namespace t7Immersion_Installer
                                             }
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
                                             // The wash test runs before the smoke test, so a wash
                                             // line is dropped even if it would also match the
@@ -402,22 +402,22 @@ namespace t7Immersion_Installer
                                                     continue;
                                                 }
                                              }
-                                             if (SmokeSystem)
+                                             if (isSmoke)
                                              {
                                                  Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                  Match m = regex.Match(line);
                                                  if (m.Success)
                                                  {
-                                                     string sremve = m.Groups[1].ToString();
-                                                     int remove = Int32.Parse(sremve);
+                                                     string slotText = m.Groups[1].ToString();
+                                                     int slot = Int32.Parse(slotText);
                                                      // Slots 1 to 20, 93 and 96 belong to engine spray.
                                                      // Example: "smoke.20" and "smoke.93" are replaced,
                                                      // while "smoke.21" and "smoke.94" are kept. Slot 0
                                                      // is never touched because the lower bound is
                                                      // exclusive.
-                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     if (((slot > 0) && (slot < 21)) || (slot == 93) || (slot == 96))
                                                      {
-                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                         sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                      }
                                                      else
                                                      {
@@ -441,49 +441,49 @@ namespace t7Immersion_Installer
                                         // file stays as it was.
                                         if ((isEngSnowFound == true) && (isEngWetFound != false))
                                         {
-                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + FSX_777);
+                                            System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile);
                                         }
 
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engineCondChkBox":
                              System.Console.WriteLine("Uninstalling FSX Engine Condensation effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 21 to 26. Example: 20 belongs to engine
                                                     // spray and 27 to wing condensation, and both are
                                                     // kept.
-                                                    if ((remove > 20) && (remove < 27))
+                                                    if ((slot > 20) && (slot < 27))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -503,42 +503,42 @@ namespace t7Immersion_Installer
                                         // Written unconditionally. A file with no slot in range
                                         // comes back with the same lines and only its line endings
                                         // normalised.
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Engine Condensation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_latBlastChkBox":
                             System.Console.WriteLine("Uninstalling FSX Lateral Jet Blast on Rotation effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Only slots 29 and 30. Slots 28 and 31 on either
                                                     // side belong to wing condensation and stay.
-                                                    if ((remove > 28) && (remove < 31))
+                                                    if ((slot > 28) && (slot < 31))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -555,43 +555,43 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                   
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                   
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Lateral Jet Blast on Rotation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_wingCondChkBox":
                                 System.Console.WriteLine("Uninstalling FSX Wing Condensation effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Three blocks: 27–28, 31–34 and 70–71. They wrap
                                                     // around the lateral-blast pair 29–30, and neither
                                                     // effect touches the other's slots.
-                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    if (((slot > 26) && (slot < 29)) || ((slot > 30) && (slot < 35)) || ((slot > 69) && (slot < 72)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -608,44 +608,44 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Wing Condensation effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_volLightChkBox":
                             System.Console.WriteLine("Uninstalling FSX Volumetric Lighting effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Six blocks: 39–46, 49–63, 74, 77–80, 82–88 and
                                                     // 94–95. The gaps 47–48 and 75–76 belong to
                                                     // vortices, 64–67 to contrails and brake dust, 89–92
                                                     // to water spout, and 93 to engine spray.
-                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    if (((slot > 38) && (slot < 47)) || ((slot > 48) && (slot < 64)) || (slot == 74) || ((slot > 76) && (slot < 81)) || ((slot > 81) && (slot < 89)) || ((slot > 93) && (slot < 96)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -662,42 +662,42 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Volumetric Lighting effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_wfeVorticesChkBox":
                             System.Console.WriteLine("Uninstalling FSX Wing/Flap/Engine Vortices effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Four blocks: 35–38, 47–48, 75–76 and 97–98. Slot
                                                     // 99 and above lies in no effect's range.
-                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    if (((slot > 34) && (slot < 39)) || ((slot > 46) && (slot < 49)) || ((slot > 74) && (slot < 77)) || ((slot > 96) && (slot < 99)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -714,42 +714,42 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                       
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Wing/Flap/Engine Vortices effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_brakeDustChkBox":
                             System.Console.WriteLine("Uninstalling FSX Brake dust effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Only slot 67. Slot 66 is a contrail slot and 68
                                                     // belongs to no effect.
-                                                    if (remove == 67)
+                                                    if (slot == 67)
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -766,42 +766,42 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                      
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Brake dust effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engWaterSpoutChkBox":
                             System.Console.WriteLine("Uninstalling FSX Engine Water Spout effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 89 to 92. Slot 88 is volumetric lighting and
                                                     // 93 is engine spray.
-                                                    if ((remove > 88) && (remove < 93))
+                                                    if ((slot > 88) && (slot < 93))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -818,23 +818,23 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Engine Water Spout effect from aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_raindropFusChkBox":
                             System.Console.WriteLine("Uninstalling FSX Raindrop from Fuselage effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
                                         bool LightSystem = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             // Same header rule as [EFFECTS]. LightSystem is never
@@ -855,13 +855,13 @@ namespace t7Immersion_Installer
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Entries 1 and 2 are dropped outright rather than
                                                     // replaced with a dummy, so the file loses those
                                                     // keys. Example: light.1 and light.2 go, while
                                                     // light.0 and light.3 stay.
-                                                    if ((remove > 0) && (remove < 3))
+                                                    if ((slot > 0) && (slot < 3))
                                                     {                                                       
                                                         continue;
                                                     }
@@ -880,17 +880,17 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Raindrop from Fuselage effect to aircraft.cfg " + FSX_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_wheelSprayChkBox":
                              System.Console.WriteLine("Uninstalling FSX Wheel Spray effect");
-                             foreach (string FSX_777 in FSX_777_tmp)
+                             foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
                                     {
@@ -898,7 +898,7 @@ namespace t7Immersion_Installer
                                         bool isWheelWetFound = false;
                                         bool isWheelSnowFound = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSX_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -928,31 +928,31 @@ namespace t7Immersion_Installer
                                         // as well.
                                         if ((isWheelWetFound == true) && (isWheelSnowFound != false))
                                         {
-                                            File.WriteAllText(FSX_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove FSX Wheel Spray effect from aircraft.cfg " + FSX_777);
+                                            System.Console.WriteLine("Unable to remove FSX Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
                                         // This catch has no exception variable, so only the path
                                         // is logged, not the cause.
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSX_777);
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
                         case "FSXSE_touchdownChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Touchdown effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                              {
                                  try
                                  {
                                      bool isEffect = false;
                                      bool change = false;
                                      StringBuilder sb = new StringBuilder();
-                                     string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                     string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                      foreach (string line in cfglines)
                                      {
                                          if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -974,29 +974,29 @@ namespace t7Immersion_Installer
                                      // An FSX:SE file without a touchdown line is not rewritten.
                                      if (change == true)
                                      {
-                                         File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                         File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove FSX:SE touchdown effect from aircraft.cfg " + FSXSE_777);
+                                         System.Console.WriteLine("Unable to remove FSX:SE touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
                                  catch
                                  {
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSXSE_777);
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "FSXSE_contrailsChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Contrails effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
                                         bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
@@ -1013,14 +1013,14 @@ namespace t7Immersion_Installer
                                                     Match m = regex.Match(line);
                                                     if (m.Success)
                                                     {
-                                                        string sremve = m.Groups[1].ToString();
-                                                        int remove = Int32.Parse(sremve);
+                                                        string slotText = m.Groups[1].ToString();
+                                                        int slot = Int32.Parse(slotText);
                                                         // Slots 64 to 66, as for FSX. "smoke.64" is replaced
                                                         // and "smoke.63", a volumetric-lighting slot, is
                                                         // kept.
-                                                        if ((remove > 63) && (remove < 67))
+                                                        if ((slot > 63) && (slot < 67))
                                                         {
-                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                            sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                         }
                                                         else
                                                         {
@@ -1038,24 +1038,24 @@ namespace t7Immersion_Installer
                                                 }
                                             }
                                         }
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Contrails effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_coldStartChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Cold Start effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
                                         bool change = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1077,29 +1077,29 @@ namespace t7Immersion_Installer
                                         // dropped.
                                         if (change == true)
                                         {
-                                            File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove FSX:SE Cold Start effect from aircraft.cfg " + FSXSE_777);
+                                            System.Console.WriteLine("Unable to Remove FSX:SE Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Cold Start effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engineSprayChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Engine spray effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1108,7 +1108,7 @@ namespace t7Immersion_Installer
                                             }
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
                                             // This FSX:SE engine-spray case keeps no found flags.
                                             // The wash lines are dropped when present, and the
@@ -1125,19 +1125,19 @@ namespace t7Immersion_Installer
                                                     continue;
                                                 }
                                              }
-                                             if (SmokeSystem)
+                                             if (isSmoke)
                                              {
                                                  Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                  Match m = regex.Match(line);
                                                  if (m.Success)
                                                  {
-                                                     string sremve = m.Groups[1].ToString();
-                                                     int remove = Int32.Parse(sremve);
+                                                     string slotText = m.Groups[1].ToString();
+                                                     int slot = Int32.Parse(slotText);
                                                      // Slots 1 to 20, 93 and 96, the same set as the FSX
                                                      // engine-spray case.
-                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     if (((slot > 0) && (slot < 21)) || (slot == 93) || (slot == 96))
                                                      {
-                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                         sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                      }
                                                      else
                                                      {
@@ -1156,41 +1156,41 @@ namespace t7Immersion_Installer
                                         }
                                         // Written even when neither wash key nor any slot in range
                                         // was present. The only change is then the line endings.
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Spray effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engineCondChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Engine Condensation effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 21 to 26, as for FSX.
-                                                    if ((remove > 20) && (remove < 27))
+                                                    if ((slot > 20) && (slot < 27))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1209,41 +1209,41 @@ namespace t7Immersion_Installer
                                         }                                        
                                         // Written unconditionally, like the FSX
                                         // engine-condensation case.
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Condensation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_latBlastChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Lateral Jet Blast on Rotation effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 29 and 30 only.
-                                                    if ((remove > 28) && (remove < 31))
+                                                    if ((slot > 28) && (slot < 31))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1260,42 +1260,42 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                   
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                   
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Lateral Jet Blast on Rotation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_wingCondChkBox":
                                 System.Console.WriteLine("Uninstalling FSX:SE Wing Condensation effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 27–28, 31–34 and 70–71, matching the FSX
                                                     // wing-condensation case.
-                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    if (((slot > 26) && (slot < 29)) || ((slot > 30) && (slot < 35)) || ((slot > 69) && (slot < 72)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1312,43 +1312,43 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing Condensation effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_volLightChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Volumetric Lighting effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // The same six volumetric-lighting blocks as FSX.
                                                     // Example: 74 is replaced, while 75 is a vortex slot
                                                     // and is kept.
-                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    if (((slot > 38) && (slot < 47)) || ((slot > 48) && (slot < 64)) || (slot == 74) || ((slot > 76) && (slot < 81)) || ((slot > 81) && (slot < 89)) || ((slot > 93) && (slot < 96)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1365,41 +1365,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Volumetric Lighting effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_wfeVorticesChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Wing/Flap/Engine Vortices effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 35–38, 47–48, 75–76 and 97–98, as for FSX.
-                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    if (((slot > 34) && (slot < 39)) || ((slot > 46) && (slot < 49)) || ((slot > 74) && (slot < 77)) || ((slot > 96) && (slot < 99)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1416,41 +1416,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                       
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing/Flap/Engine Vortices effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_brakeDustChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Brake dust effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Only slot 67.
-                                                    if (remove == 67)
+                                                    if (slot == 67)
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1467,41 +1467,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                      
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Brake dust effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engWaterSpoutChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Engine Water Spout effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 89 to 92.
-                                                    if ((remove > 88) && (remove < 93))
+                                                    if ((slot > 88) && (slot < 93))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1518,23 +1518,23 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Water Spout effect from aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_raindropFusChkBox":
                             System.Console.WriteLine("Uninstalling FSX:SE Raindrop from Fuselage effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
                                         bool LightSystem = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[LIGHTS\](\s|$))"))
@@ -1550,11 +1550,11 @@ namespace t7Immersion_Installer
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // light.1 and light.2 are removed from the FSX:SE
                                                     // file with no replacement.
-                                                    if ((remove > 0) && (remove < 3))
+                                                    if ((slot > 0) && (slot < 3))
                                                     {                                                       
                                                         continue;
                                                     }
@@ -1573,17 +1573,17 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Raindrop from Fuselage effect to aircraft.cfg " + FSXSE_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing FSX:SE Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_wheelSprayChkBox":
                              System.Console.WriteLine("Uninstalling FSX:SE Wheel Spray effect");
-                             foreach (string FSXSE_777 in FSXSE_777_tmp)
+                             foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
                                     {
@@ -1591,7 +1591,7 @@ namespace t7Immersion_Installer
                                         bool isWheelWetFound = false;
                                         bool isWheelSnowFound = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(FSXSE_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1617,29 +1617,29 @@ namespace t7Immersion_Installer
                                         // to be written. Otherwise it stays unchanged.
                                         if ((isWheelWetFound == true) && (isWheelSnowFound != false))
                                         {
-                                            File.WriteAllText(FSXSE_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove FSX:SE Wheel Spray effect from aircraft.cfg " + FSXSE_777);
+                                            System.Console.WriteLine("Unable to remove FSX:SE Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + FSXSE_777);
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
                         case "P3D_touchdownChkBox":
                              System.Console.WriteLine("Uninstalling P3D Touchdown effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                              {
                                  try
                                  {
                                      bool isEffect = false;
                                      bool change = false;
                                      StringBuilder sb = new StringBuilder();
-                                     string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                     string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                      foreach (string line in cfglines)
                                      {
                                          if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1662,29 +1662,29 @@ namespace t7Immersion_Installer
                                      // A P3D file without a touchdown line is not rewritten.
                                      if (change == true)
                                      {
-                                         File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                         File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove P3D touchdown effect from aircraft.cfg " + P3D_777);
+                                         System.Console.WriteLine("Unable to remove P3D touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
                                  catch
                                  {
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + P3D_777);
+                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "P3D_contrailsChkBox":
                              System.Console.WriteLine("Uninstalling P3D Contrails effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
                                         bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
@@ -1701,13 +1701,13 @@ namespace t7Immersion_Installer
                                                     Match m = regex.Match(line);
                                                     if (m.Success)
                                                     {
-                                                        string sremve = m.Groups[1].ToString();
-                                                        int remove = Int32.Parse(sremve);
+                                                        string slotText = m.Groups[1].ToString();
+                                                        int slot = Int32.Parse(slotText);
                                                         // Slots 64 to 66. Example: "smoke.66" is replaced
                                                         // and "smoke.67", the brake-dust slot, is kept.
-                                                        if ((remove > 63) && (remove < 67))
+                                                        if ((slot > 63) && (slot < 67))
                                                         {
-                                                            sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                            sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                         }
                                                         else
                                                         {
@@ -1725,24 +1725,24 @@ namespace t7Immersion_Installer
                                                 }
                                             }
                                         }
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Contrails effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_coldStartChkBox":
                              System.Console.WriteLine("Uninstalling P3D Cold Start effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
                                         bool change = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1764,31 +1764,31 @@ namespace t7Immersion_Installer
                                         // dropped.
                                         if (change == true)
                                         {
-                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove P3D Cold Start effect from aircraft.cfg " + P3D_777);
+                                            System.Console.WriteLine("Unable to Remove P3D Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Cold Start effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engineSprayChkBox":
                              System.Console.WriteLine("Uninstalling P3D Engine spray effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
                                         bool isEffect = false;
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         bool isEngSnowFound = false;
                                         bool isEngWetFound = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -1797,7 +1797,7 @@ namespace t7Immersion_Installer
                                             }
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
                                             if (isEffect)
                                             {
@@ -1814,18 +1814,18 @@ namespace t7Immersion_Installer
                                                     continue;
                                                 }
                                              }
-                                             if (SmokeSystem)
+                                             if (isSmoke)
                                              {
                                                  Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                  Match m = regex.Match(line);
                                                  if (m.Success)
                                                  {
-                                                     string sremve = m.Groups[1].ToString();
-                                                     int remove = Int32.Parse(sremve);
+                                                     string slotText = m.Groups[1].ToString();
+                                                     int slot = Int32.Parse(slotText);
                                                      // Slots 1 to 20, 93 and 96.
-                                                     if (((remove > 0) && (remove < 21)) || (remove == 93) || (remove == 96))
+                                                     if (((slot > 0) && (slot < 21)) || (slot == 93) || (slot == 96))
                                                      {
-                                                         sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                         sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                      }
                                                      else
                                                      {
@@ -1848,47 +1848,47 @@ namespace t7Immersion_Installer
                                         // and the file is left untouched.
                                         if ((isEngSnowFound == true) && (isEngWetFound != false))
                                         {
-                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + P3D_777);
+                                            System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                        
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engineCondChkBox":
                              System.Console.WriteLine("Uninstalling P3D Engine Condensation effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 21 to 26.
-                                                    if ((remove > 20) && (remove < 27))
+                                                    if ((slot > 20) && (slot < 27))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1905,41 +1905,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Condensation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_latBlastChkBox":
                             System.Console.WriteLine("Uninstalling P3D Lateral Jet Blast on Rotation effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 29 and 30 only.
-                                                    if ((remove > 28) && (remove < 31))
+                                                    if ((slot > 28) && (slot < 31))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -1956,41 +1956,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                   
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                   
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Lateral Jet Blast on Rotation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_wingCondChkBox":
                                 System.Console.WriteLine("Uninstalling P3D Wing Condensation effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 27–28, 31–34 and 70–71.
-                                                    if (((remove > 26) && (remove < 29)) || ((remove > 30) && (remove < 35)) || ((remove > 69) && (remove < 72)))
+                                                    if (((slot > 26) && (slot < 29)) || ((slot > 30) && (slot < 35)) || ((slot > 69) && (slot < 72)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -2007,43 +2007,43 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Wing Condensation effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_volLightChkBox":
                             System.Console.WriteLine("Uninstalling P3D Volumetric Lighting effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // The six volumetric-lighting blocks. Example: 80
                                                     // and 82 are replaced, while 81 is left because no
                                                     // effect owns it.
-                                                    if (((remove > 38) && (remove < 47)) || ((remove > 48) && (remove < 64)) || (remove == 74) || ((remove > 76) && (remove < 81)) || ((remove > 81) && (remove < 89)) || ((remove > 93) && (remove < 96)))
+                                                    if (((slot > 38) && (slot < 47)) || ((slot > 48) && (slot < 64)) || (slot == 74) || ((slot > 76) && (slot < 81)) || ((slot > 81) && (slot < 89)) || ((slot > 93) && (slot < 96)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -2060,41 +2060,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Volumetric Lighting effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_wfeVorticesChkBox":
                             System.Console.WriteLine("Uninstalling P3D Wing/Flap/Engine Vortices effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 35–38, 47–48, 75–76 and 97–98.
-                                                    if (((remove > 34) && (remove < 39)) || ((remove > 46) && (remove < 49)) || ((remove > 74) && (remove < 77)) || ((remove > 96) && (remove < 99)))
+                                                    if (((slot > 34) && (slot < 39)) || ((slot > 46) && (slot < 49)) || ((slot > 74) && (slot < 77)) || ((slot > 96) && (slot < 99)))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -2111,41 +2111,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                       
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Wing/Flap/Engine Vortices effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_brakeDustChkBox":
                             System.Console.WriteLine("Uninstalling P3D Brake dust effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Only slot 67.
-                                                    if (remove == 67)
+                                                    if (slot == 67)
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -2162,41 +2162,41 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                      
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Brake dust effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engWaterSpoutChkBox":
                             System.Console.WriteLine("Uninstalling P3D Engine Water Spout effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
-                                        bool SmokeSystem = false;
+                                        bool isSmoke = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                             {
-                                                SmokeSystem = true;
+                                                isSmoke = true;
                                             }
-                                            if (SmokeSystem)
+                                            if (isSmoke)
                                             {
                                                 Regex regex = new Regex(@"smoke\.*?(\d+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // Slots 89 to 92.
-                                                    if ((remove > 88) && (remove < 93))
+                                                    if ((slot > 88) && (slot < 93))
                                                     {
-                                                        sb.Append("smoke." + remove + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
+                                                        sb.Append("smoke." + slot + "=    000.00,	 000.00,	 000.00,	fx_dummy     //FSFX_777IM_Effect\r\n");
                                                     }
                                                     else
                                                     {
@@ -2213,23 +2213,23 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Water Spout effect from aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_raindropFusChkBox":
                             System.Console.WriteLine("Uninstalling P3D Raindrop from Fuselage effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
                                         bool LightSystem = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[LIGHTS\](\s|$))"))
@@ -2244,11 +2244,11 @@ namespace t7Immersion_Installer
                                                 Match m = regex.Match(line);
                                                 if (m.Success)
                                                 {
-                                                    string sremve = m.Groups[1].ToString();
-                                                    int remove = Int32.Parse(sremve);
+                                                    string slotText = m.Groups[1].ToString();
+                                                    int slot = Int32.Parse(slotText);
                                                     // light.1 and light.2 are removed from the P3D file
                                                     // with no replacement.
-                                                    if ((remove > 0) && (remove < 3))
+                                                    if ((slot > 0) && (slot < 3))
                                                     {                                                       
                                                         continue;
                                                     }
@@ -2267,17 +2267,17 @@ namespace t7Immersion_Installer
                                                 sb.Append(line + "\r\n");
                                             }
                                         }                                        
-                                        File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);                                    
+                                        File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);                                    
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Raindrop from Fuselage effect to aircraft.cfg " + P3D_777 + "Error " + ex);
+                                        System.Console.WriteLine("Error occur while removing P3D Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_wheelSprayChkBox":
                              System.Console.WriteLine("Uninstalling P3D Wheel Spray effect");
-                             foreach (string P3D_777 in P3D_777_tmp)
+                             foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
                                     {
@@ -2285,7 +2285,7 @@ namespace t7Immersion_Installer
                                         bool isWheelWetFound = false;
                                         bool isWheelSnowFound = false;
                                         StringBuilder sb = new StringBuilder();
-                                        string[] cfglines = File.ReadAllLines(P3D_777, Encoding.Default);
+                                        string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
                                         foreach (string line in cfglines)
                                         {
                                             if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
@@ -2311,16 +2311,16 @@ namespace t7Immersion_Installer
                                         // be written. Otherwise it stays unchanged.
                                         if ((isWheelWetFound == true) && (isWheelSnowFound != false))
                                         {
-                                            File.WriteAllText(P3D_777, sb.ToString(), Encoding.Default);
+                                            File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove P3D Wheel Spray effect from aircraft.cfg " + P3D_777);
+                                            System.Console.WriteLine("Unable to remove P3D Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + P3D_777);
+                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
@@ -2368,8 +2368,8 @@ namespace t7Immersion_Installer
             {
                 // Contains here is the LINQ extension on the array, an exact and case-sensitive
                 // match. Example: installed {"FSX_contrailsChkBox", "P3D_touchdownChkBox"} with
-                // cfgPaths {"FSX_contrailsChkBox"} leaves "P3D_touchdownChkBox;".
-                if (!cfgPaths.Contains(installedEffect))
+                // effects {"FSX_contrailsChkBox"} leaves "P3D_touchdownChkBox;".
+                if (!effects.Contains(installedEffect))
                 {
                     // Each kept name gets its own trailing ';', so the value keeps the format the
                     // read above expects. Names keep their stored order.
