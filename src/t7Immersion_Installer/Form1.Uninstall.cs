@@ -48,7 +48,7 @@ namespace t7Immersion_Installer
                     { P3Dexist = true; }
                 }
 
-                System.Console.WriteLine("Removing required common effects");
+                Console.WriteLine("Removing required common effects");
 
                 // Each simulator is tried even after an earlier one failed. Any failure clears
                 // result, which stays false through the registry step.
@@ -56,7 +56,7 @@ namespace t7Immersion_Installer
                 {
                     if (UninstallEffects("FSX") == false)
                     {
-                        System.Windows.Forms.MessageBox.Show("Error Occur while removing FSX common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Error Occur while removing FSX common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         result = false;
                     }
                 }
@@ -64,7 +64,7 @@ namespace t7Immersion_Installer
                 {
                     if (UninstallEffects("FSXSE") == false)
                     {
-                        System.Windows.Forms.MessageBox.Show("Error Occur while removing FSX:SE common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Error Occur while removing FSX:SE common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         result = false;
                     }
                 }
@@ -72,7 +72,7 @@ namespace t7Immersion_Installer
                 {
                     if (UninstallEffects("P3D") == false)
                     {
-                        System.Windows.Forms.MessageBox.Show("Error Occur while removing P3D common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Error Occur while removing P3D common effects", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         result = false;
                     }
                 }
@@ -88,13 +88,13 @@ namespace t7Immersion_Installer
                         Object precipitFxVersion = precipitFxKey.GetValue("InstalledVersion");
                         if (precipitFxVersion != null)
                         {
-                            System.Windows.Forms.MessageBox.Show("If you want the PrecipitFX effects on the PMDG 777 please run the PrecipitFX installer and click Rescan for new aircraft.", "PrecipitFX Installed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("If you want the PrecipitFX effects on the PMDG 777 please run the PrecipitFX installer and click Rescan for new aircraft.", "PrecipitFX Installed", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    System.Console.WriteLine("Unable to check if PFX is installed in registry: " + ex.ToString());
+                    Console.WriteLine("Unable to check if PFX is installed in registry: " + ex.ToString());
                 }
             }
             else
@@ -171,7 +171,7 @@ namespace t7Immersion_Installer
                     switch (effect)
                     {
                         case "FSX_touchdownChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Touchdown effect");
+                             Console.WriteLine("Uninstalling FSX Touchdown effect");
                              foreach (string cfgFile in fsxCfgFiles)
                              {
                                  try
@@ -219,7 +219,7 @@ namespace t7Immersion_Installer
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove FSX touchdown effect from aircraft.cfg " + cfgFile);
+                                         Console.WriteLine("Unable to remove FSX touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
@@ -228,12 +228,12 @@ namespace t7Immersion_Installer
                                      // Any failure for this file is only logged, including a
                                      // missing aircraft.cfg for a variant that is not present. The
                                      // loop moves on to the next file and result is not changed.
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                     Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "FSX_contrailsChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Contrails effect");
+                             Console.WriteLine("Uninstalling FSX Contrails effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -309,12 +309,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_coldStartChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Cold Start effect");
+                             Console.WriteLine("Uninstalling FSX Cold Start effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -348,17 +348,17 @@ namespace t7Immersion_Installer
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove FSX Cold Start effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to Remove FSX Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engineSprayChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Engine spray effect");
+                             Console.WriteLine("Uninstalling FSX Engine spray effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -434,29 +434,28 @@ namespace t7Immersion_Installer
                                                  sb.Append(line + "\r\n");
                                              }
                                         }
-                                        // The file is written only if both wash keys were seen;
-                                        // isEngWetFound != false is the same test as == true. If
+                                        // The file is written only if both wash keys were seen. If
                                         // either key is missing, the whole rebuilt text is
                                         // discarded, smoke slot replacements included, and the
                                         // file stays as it was.
-                                        if ((isEngSnowFound == true) && (isEngWetFound != false))
+                                        if (isEngSnowFound && isEngWetFound)
                                         {
                                             File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile);
                                         }
 
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engineCondChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Engine Condensation effect");
+                             Console.WriteLine("Uninstalling FSX Engine Condensation effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -507,12 +506,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_latBlastChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Lateral Jet Blast on Rotation effect");
+                            Console.WriteLine("Uninstalling FSX Lateral Jet Blast on Rotation effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -559,12 +558,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_wingCondChkBox":
-                                System.Console.WriteLine("Uninstalling FSX Wing Condensation effect");
+                                Console.WriteLine("Uninstalling FSX Wing Condensation effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -612,12 +611,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_volLightChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Volumetric Lighting effect");
+                            Console.WriteLine("Uninstalling FSX Volumetric Lighting effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -666,12 +665,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_wfeVorticesChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Wing/Flap/Engine Vortices effect");
+                            Console.WriteLine("Uninstalling FSX Wing/Flap/Engine Vortices effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -718,12 +717,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_brakeDustChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Brake dust effect");
+                            Console.WriteLine("Uninstalling FSX Brake dust effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -770,12 +769,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_engWaterSpoutChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Engine Water Spout effect");
+                            Console.WriteLine("Uninstalling FSX Engine Water Spout effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -822,12 +821,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSX_raindropFusChkBox":
-                            System.Console.WriteLine("Uninstalling FSX Raindrop from Fuselage effect");
+                            Console.WriteLine("Uninstalling FSX Raindrop from Fuselage effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -884,12 +883,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSX_wheelSprayChkBox":
-                             System.Console.WriteLine("Uninstalling FSX Wheel Spray effect");
+                             Console.WriteLine("Uninstalling FSX Wheel Spray effect");
                              foreach (string cfgFile in fsxCfgFiles)
                                 {
                                     try
@@ -926,25 +925,25 @@ namespace t7Immersion_Installer
                                         // Both wheel keys are required. A file that holds only
                                         // WheelWetSpray is not rewritten at all, so that key stays
                                         // as well.
-                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        if (isWheelWetFound && isWheelSnowFound)
                                         {
                                             File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove FSX Wheel Spray effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to remove FSX Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
                                         // This catch has no exception variable, so only the path
                                         // is logged, not the cause.
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                        Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
                         case "FSXSE_touchdownChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Touchdown effect");
+                             Console.WriteLine("Uninstalling FSX:SE Touchdown effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                              {
                                  try
@@ -978,18 +977,18 @@ namespace t7Immersion_Installer
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove FSX:SE touchdown effect from aircraft.cfg " + cfgFile);
+                                         Console.WriteLine("Unable to remove FSX:SE touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
                                  catch
                                  {
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                     Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "FSXSE_contrailsChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Contrails effect");
+                             Console.WriteLine("Uninstalling FSX:SE Contrails effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1042,12 +1041,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_coldStartChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Cold Start effect");
+                             Console.WriteLine("Uninstalling FSX:SE Cold Start effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1081,17 +1080,17 @@ namespace t7Immersion_Installer
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove FSX:SE Cold Start effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to Remove FSX:SE Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engineSprayChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Engine spray effect");
+                             Console.WriteLine("Uninstalling FSX:SE Engine spray effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1160,12 +1159,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engineCondChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Engine Condensation effect");
+                             Console.WriteLine("Uninstalling FSX:SE Engine Condensation effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1213,12 +1212,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_latBlastChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Lateral Jet Blast on Rotation effect");
+                            Console.WriteLine("Uninstalling FSX:SE Lateral Jet Blast on Rotation effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1264,12 +1263,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_wingCondChkBox":
-                                System.Console.WriteLine("Uninstalling FSX:SE Wing Condensation effect");
+                                Console.WriteLine("Uninstalling FSX:SE Wing Condensation effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1316,12 +1315,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_volLightChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Volumetric Lighting effect");
+                            Console.WriteLine("Uninstalling FSX:SE Volumetric Lighting effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1369,12 +1368,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_wfeVorticesChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Wing/Flap/Engine Vortices effect");
+                            Console.WriteLine("Uninstalling FSX:SE Wing/Flap/Engine Vortices effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1420,12 +1419,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_brakeDustChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Brake dust effect");
+                            Console.WriteLine("Uninstalling FSX:SE Brake dust effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1471,12 +1470,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_engWaterSpoutChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Engine Water Spout effect");
+                            Console.WriteLine("Uninstalling FSX:SE Engine Water Spout effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1522,12 +1521,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "FSXSE_raindropFusChkBox":
-                            System.Console.WriteLine("Uninstalling FSX:SE Raindrop from Fuselage effect");
+                            Console.WriteLine("Uninstalling FSX:SE Raindrop from Fuselage effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1577,12 +1576,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing FSX:SE Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing FSX:SE Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "FSXSE_wheelSprayChkBox":
-                             System.Console.WriteLine("Uninstalling FSX:SE Wheel Spray effect");
+                             Console.WriteLine("Uninstalling FSX:SE Wheel Spray effect");
                              foreach (string cfgFile in fsxSeCfgFiles)
                                 {
                                     try
@@ -1615,23 +1614,23 @@ namespace t7Immersion_Installer
                                         }
                                         // Both wheel keys must have been seen for the FSX:SE file
                                         // to be written. Otherwise it stays unchanged.
-                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        if (isWheelWetFound && isWheelSnowFound)
                                         {
                                             File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove FSX:SE Wheel Spray effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to remove FSX:SE Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                        Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
                         case "P3D_touchdownChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Touchdown effect");
+                             Console.WriteLine("Uninstalling P3D Touchdown effect");
                              foreach (string cfgFile in p3dCfgFiles)
                              {
                                  try
@@ -1666,18 +1665,18 @@ namespace t7Immersion_Installer
                                      }
                                      else
                                      {
-                                         System.Console.WriteLine("Unable to remove P3D touchdown effect from aircraft.cfg " + cfgFile);
+                                         Console.WriteLine("Unable to remove P3D touchdown effect from aircraft.cfg " + cfgFile);
                                      }
 
                                  }
                                  catch
                                  {
-                                     System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                     Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                  }
                              }
                             break;
                         case "P3D_contrailsChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Contrails effect");
+                             Console.WriteLine("Uninstalling P3D Contrails effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -1729,12 +1728,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Contrails effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_coldStartChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Cold Start effect");
+                             Console.WriteLine("Uninstalling P3D Cold Start effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -1768,17 +1767,17 @@ namespace t7Immersion_Installer
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to Remove P3D Cold Start effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to Remove P3D Cold Start effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Cold Start effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engineSprayChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Engine spray effect");
+                             Console.WriteLine("Uninstalling P3D Engine spray effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -1846,24 +1845,24 @@ namespace t7Immersion_Installer
                                         // engine-spray case. If either is missing, the dropped
                                         // wash lines and the slot replacements are all discarded
                                         // and the file is left untouched.
-                                        if ((isEngSnowFound == true) && (isEngWetFound != false))
+                                        if (isEngSnowFound && isEngWetFound)
                                         {
                                             File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                        
                                     }
                                     catch(Exception ex)                                    
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Engine Spray effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engineCondChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Engine Condensation effect");
+                             Console.WriteLine("Uninstalling P3D Engine Condensation effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -1909,12 +1908,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Engine Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_latBlastChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Lateral Jet Blast on Rotation effect");
+                            Console.WriteLine("Uninstalling P3D Lateral Jet Blast on Rotation effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -1960,12 +1959,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Lateral Jet Blast on Rotation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_wingCondChkBox":
-                                System.Console.WriteLine("Uninstalling P3D Wing Condensation effect");
+                                Console.WriteLine("Uninstalling P3D Wing Condensation effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2011,12 +2010,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Wing Condensation effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_volLightChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Volumetric Lighting effect");
+                            Console.WriteLine("Uninstalling P3D Volumetric Lighting effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2064,12 +2063,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Volumetric Lighting effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_wfeVorticesChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Wing/Flap/Engine Vortices effect");
+                            Console.WriteLine("Uninstalling P3D Wing/Flap/Engine Vortices effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2115,12 +2114,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Wing/Flap/Engine Vortices effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_brakeDustChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Brake dust effect");
+                            Console.WriteLine("Uninstalling P3D Brake dust effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2166,12 +2165,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Brake dust effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_engWaterSpoutChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Engine Water Spout effect");
+                            Console.WriteLine("Uninstalling P3D Engine Water Spout effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2217,12 +2216,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Engine Water Spout effect from aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                             break;
                         case "P3D_raindropFusChkBox":
-                            System.Console.WriteLine("Uninstalling P3D Raindrop from Fuselage effect");
+                            Console.WriteLine("Uninstalling P3D Raindrop from Fuselage effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2271,12 +2270,12 @@ namespace t7Immersion_Installer
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Console.WriteLine("Error occur while removing P3D Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
+                                        Console.WriteLine("Error occur while removing P3D Raindrop from Fuselage effect to aircraft.cfg " + cfgFile + "Error " + ex);
                                     }
                                 }
                          break;
                         case "P3D_wheelSprayChkBox":
-                             System.Console.WriteLine("Uninstalling P3D Wheel Spray effect");
+                             Console.WriteLine("Uninstalling P3D Wheel Spray effect");
                              foreach (string cfgFile in p3dCfgFiles)
                                 {
                                     try
@@ -2309,29 +2308,29 @@ namespace t7Immersion_Installer
                                         }
                                         // Both wheel keys must have been seen for the P3D file to
                                         // be written. Otherwise it stays unchanged.
-                                        if ((isWheelWetFound == true) && (isWheelSnowFound != false))
+                                        if (isWheelWetFound && isWheelSnowFound)
                                         {
                                             File.WriteAllText(cfgFile, sb.ToString(), Encoding.Default);
                                         }
                                         else
                                         {
-                                            System.Console.WriteLine("Unable to remove P3D Wheel Spray effect from aircraft.cfg " + cfgFile);
+                                            Console.WriteLine("Unable to remove P3D Wheel Spray effect from aircraft.cfg " + cfgFile);
                                         }
                                     }
                                     catch
                                     {
-                                        System.Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
+                                        Console.WriteLine("Error occur while modifing aircraft.cfg " + cfgFile);
                                     }
                                 }
                          break;
                         // An empty entry in the list lands here and changes no file.
                         case "":
-                            System.Console.WriteLine("No Effect to uninstall"+effect);
+                            Console.WriteLine("No Effect to uninstall"+effect);
                              break;
                         default:
                             // Any name not listed above changes no file and does not affect
                             // result.
-                            System.Console.WriteLine("Unknown Effect to uninstall" + effect);
+                            Console.WriteLine("Unknown Effect to uninstall" + effect);
                             break;
                     }
                 }
@@ -2346,7 +2345,7 @@ namespace t7Immersion_Installer
                 // A missing key makes rootKey null. A missing or non-string value makes
                 // installedEffectList null once the key is closed. Each of these ends in the catch
                 // below, leaving installedEffects empty.
-                RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(RecordKeyName);
                 string installedEffectList = rootKey.GetValue("InstalledEffects") as string;
                 rootKey.Close();
                 // The stored list ends each name with ';'. Example:
@@ -2360,7 +2359,7 @@ namespace t7Immersion_Installer
             {
                 // A failed read is reported and clears result. The registry step below still runs
                 // with no entry, so it deletes the key.
-                System.Windows.Forms.MessageBox.Show("Unable to retreive already installed effects");
+                MessageBox.Show("Unable to retreive already installed effects");
                 result = false;
             }
 
@@ -2385,7 +2384,7 @@ namespace t7Immersion_Installer
                 try
                 {
                     RegistryKey rootKey = Registry.LocalMachine;
-                    RegistryKey subKey = rootKey.CreateSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                    RegistryKey subKey = rootKey.CreateSubKey(RecordKeyName);
                     subKey.SetValue("InstalledVersion", latestVersion);
                     subKey.SetValue("InstalledEffects", newEffectsList);
                     subKey.Close();
@@ -2394,7 +2393,7 @@ namespace t7Immersion_Installer
                 {
                     // A failed write shows this box and, like the other registry steps, clears
                     // result.
-                    System.Windows.Forms.MessageBox.Show("Unable to write to registry the installed effects");
+                    MessageBox.Show("Unable to write to registry the installed effects");
                     result = false;
                 }
             }
@@ -2407,12 +2406,12 @@ namespace t7Immersion_Installer
                     RegistryKey rootKey = Registry.LocalMachine;
                     // DeleteSubKey throws if the key does not exist or has subkeys of its own.
                     // Either case lands in the catch, which reports failure through result.
-                    rootKey.DeleteSubKey(@"SOFTWARE\MelroNex Solutions Inc.\FSFX\" + productKeyName);
+                    rootKey.DeleteSubKey(RecordKeyName);
                 }
                 catch
                 {
                     result = false;
-                    System.Windows.Forms.MessageBox.Show("Registry not cleaned");
+                    MessageBox.Show("Registry not cleaned");
                 }
             }
             // True only if every shared-effects removal, the registry read and the key write or

@@ -213,7 +213,7 @@ namespace t7Immersion_Installer
                         try
                         {
                             //read back registry
-                            RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + productKeyName);
+                            RegistryKey key = Registry.LocalMachine.OpenSubKey(RecordKeyName);
                             // The registry value is a ';'-separated list with a trailing ';'.
                             // Trimming first stops Split from returning an empty last entry;
                             // "FSX;P3D;" becomes {"FSX","P3D"}.
@@ -326,7 +326,7 @@ namespace t7Immersion_Installer
             try
             {
                 //read back registry
-                RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\MelroNex Solutions Inc.\\FSFX\\" + productKeyName);
+                RegistryKey key = Registry.CurrentUser.OpenSubKey(RecordKeyName);
                 // Values are read from the current user's hive, unlike the installed-effects list,
                 // which is read from the local machine hive.
                 byte[] userByte = (byte[])key.GetValue("user");
