@@ -41,7 +41,7 @@ namespace t7Immersion_Installer.Tests
             Assert.Equal("pilot", harness.Get<TextBox>("userTextBox").Text);
             Assert.Equal("secret", harness.Get<TextBox>("passwordTextBox").Text);
             Assert.True(harness.Get<CheckBox>("credentialsCheckBox").Checked);
-            Assert.True(harness.Get<CheckBox>("enableCheckBox").Enabled);
+            Assert.True(harness.Get<CheckBox>("legalCheckBox").Enabled);
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace t7Immersion_Installer.Tests
 
             Assert.Equal("", harness.Get<TextBox>("userTextBox").Text);
             Assert.False(harness.Get<CheckBox>("credentialsCheckBox").Checked);
-            Assert.True(harness.Get<CheckBox>("enableCheckBox").Enabled);
+            Assert.True(harness.Get<CheckBox>("legalCheckBox").Enabled);
             Assert.Equal("v1.2", harness.Get<Label>("lblBuildNum").Text);
         }
 
@@ -59,7 +59,7 @@ namespace t7Immersion_Installer.Tests
         public void TheTermsBoxEnablesAndDisablesTheLogin()
         {
             harness.Open();
-            CheckBox terms = harness.Get<CheckBox>("enableCheckBox");
+            CheckBox terms = harness.Get<CheckBox>("legalCheckBox");
             Control[] inputs = { harness.Get<TextBox>("userTextBox"), harness.Get<TextBox>("passwordTextBox"),
                 harness.Get<CheckBox>("credentialsCheckBox"), harness.Get<Button>("loginBtn") };
 
@@ -88,7 +88,7 @@ namespace t7Immersion_Installer.Tests
                 harness.Open();
                 DoWorkEventArgs work = new DoWorkEventArgs(new[] { "pilot", "s3cret&" });
 
-                harness.Call("bgWorker2_DoWork", harness.Form, work);
+                harness.Call("OnLoginWork", harness.Form, work);
 
                 Assert.Equal(false, work.Result);
                 Assert.Equal("user=pilot&pass=s3cret%26", await request);

@@ -40,31 +40,31 @@ namespace t7Immersion_Installer
 
         private void Form1_Shown(object sender, EventArgs e)
         {
-            bgWorker3.RunWorkerAsync();
+            loadCredentialsWorker.RunWorkerAsync();
         }
 
         private void legalChkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool agreed = enableCheckBox.Checked;
+            bool agreed = legalCheckBox.Checked;
             userTextBox.Enabled = agreed;
             passwordTextBox.Enabled = agreed;
             credentialsCheckBox.Enabled = agreed;
             loginBtn.Enabled = agreed;
         }
 
-        private void OnDownloadButtonClick(object sender, EventArgs e)
+        private void OnLoginButtonClick(object sender, EventArgs e)
         {
             userTextBox.Enabled = false;
             passwordTextBox.Enabled = false;
             credentialsCheckBox.Enabled = false;
             loginBtn.Enabled = false;
-            enableCheckBox.Enabled = false;
+            legalCheckBox.Enabled = false;
             spinningWheelIMG.Visible = true;
-            bgWorker2.RunWorkerAsync(new string[] { userTextBox.Text, passwordTextBox.Text });
+            loginWorker.RunWorkerAsync(new string[] { userTextBox.Text, passwordTextBox.Text });
         }
 
         // Asks the licence server; only a 2xx answer grants the login.
-        private void bgWorker2_DoWork(object sender, DoWorkEventArgs e)
+        private void OnLoginWork(object sender, DoWorkEventArgs e)
         {
             string[] login = (string[])e.Argument;
             try
@@ -90,7 +90,7 @@ namespace t7Immersion_Installer
             {
                 MessageBox.Show("Login failed. Check your ID and password.", "Login",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                enableCheckBox.Enabled = true;
+                legalCheckBox.Enabled = true;
                 legalChkBox_CheckedChanged(sender, e);
                 return;
             }
@@ -349,7 +349,7 @@ namespace t7Immersion_Installer
             }
             // These run on every path so the form becomes usable whether or not credentials were
             // restored.
-            enableCheckBox.Enabled = true;
+            legalCheckBox.Enabled = true;
             loadingPictureBox.Visible = false;
         }
 
@@ -358,22 +358,22 @@ namespace t7Immersion_Installer
         {
             Boolean success = true;
             string effectsPath;
-            Boolean sim;
+            Boolean has300ER;
             string[] aircraftCFG;
             string panelCFG;
             switch (fsVersion)
             {
                 case "FSX":
                     effectsPath = fsxPath;
-                    sim = fsxHas300ER;
+                    has300ER = fsxHas300ER;
                     break;
                 case "FSXSE":
                     effectsPath = fsxSePath;
-                    sim = fsxSeHas300ER;
+                    has300ER = fsxSeHas300ER;
                     break;
                 case "P3D":
                     effectsPath = p3dPath;
-                    sim = p3dHas300ER;
+                    has300ER = p3dHas300ER;
                     break;
                 default:
                     // An unknown simulator name installs nothing and reports failure.
@@ -413,24 +413,24 @@ namespace t7Immersion_Installer
 
             try
             {
-                Boolean canInstall = false;
-                Boolean ReadAircraftCFG = false;
+                Boolean isGauge01Found = false;
+                Boolean isVCockpit = false;
                 StringBuilder stringBuilder = new StringBuilder();
                 // Read and written with Encoding.Default so characters outside ASCII keep the
                 // system code page. Lines are rejoined with CRLF, so LF-only files come back with
                 // CRLF endings.
-                string[] fileAircraftCFG = File.ReadAllLines(panelCFG, Encoding.Default);
-                foreach (string line in fileAircraftCFG)
+                string[] cfglines = File.ReadAllLines(panelCFG, Encoding.Default);
+                foreach (string line in cfglines)
                 {
                     if (Regex.IsMatch(line, @"(?i:(^|\s)\[VCockpit01\](\s|$))"))
                     {
-                        ReadAircraftCFG = true;
+                        isVCockpit = true;
                     }
-                    if (ReadAircraftCFG && !canInstall)
+                    if (isVCockpit && !isGauge01Found)
                     {
                         // Only the first gauge01 after [VCockpit01] triggers the insert, because
-                        // canInstall blocks any later match. The flag is never cleared, so the two
-                        // gauges go in after the first gauge01 anywhere after that header.
+                        // isGauge01Found blocks any later match. isVCockpit is never cleared, so the
+                        // two gauges go in after the first gauge01 anywhere after that header.
                         if (Regex.IsMatch(line, @"(?i:(^|\s)gauge01(\s|\=))"))
                         {
                             stringBuilder.Append(line + "\r\n");
@@ -439,13 +439,13 @@ namespace t7Immersion_Installer
                             // must stay exactly as written here.
                             stringBuilder.Append("gauge02=fsfx_RealEffects_1!saturation , 0,0,1,1     //FSFX_777IM_Effect\r\n");
                             stringBuilder.Append("gauge03=fsfx_RealEffects_2!smoke , 0,0,1,1      //FSFX_777IM_Effect\r\n");
-                            canInstall = true;
+                            isGauge01Found = true;
                             continue;
                         }
                     }
                     stringBuilder.Append(line + "\r\n");
                 }
-                if (canInstall)
+                if (isGauge01Found)
                 {
                     // The file is rewritten only when the anchor line was found. Otherwise
                     // panel.cfg is left byte-for-byte as read.
@@ -466,7 +466,7 @@ namespace t7Immersion_Installer
 
             // The 300ER config is patched only when that variant was found for this simulator.
             // Adding it when it is absent would make the read fail and set success to false.
-            if (sim)
+            if (has300ER)
             {
                 aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                                         effectsPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
@@ -498,20 +498,20 @@ namespace t7Immersion_Installer
                 try
                 {
 
-                    Boolean canInstall = false;
-                    Boolean ReadAircraftCFG = false;
+                    Boolean isSmoke0Found = false;
+                    Boolean isSmoke = false;
                     StringBuilder stringBuilder = new StringBuilder();
-                    string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
-                    foreach (string line in fileAircraftCFG)
+                    string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
+                    foreach (string line in cfglines)
                     {
                         if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                         {
-                            ReadAircraftCFG = true;
+                            isSmoke = true;
                         }
                         // Once [SMOKESYSTEM] is seen the flag stays set, so a smoke.0 line in any
                         // later section also gets the 98 extra lines. The dot in the pattern
                         // matches any character, not only a literal dot.
-                        if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.0(\s|\=))"))
+                        if (isSmoke && Regex.IsMatch(line, @"(?i:(^|\s)smoke.0(\s|\=))"))
                         {
                             stringBuilder.Append(line + "\r\n");
                             // Writes smoke.1 through smoke.98 (the loop stops before 99), each
@@ -522,13 +522,13 @@ namespace t7Immersion_Installer
                             {
                                 stringBuilder.Append("smoke." + i + "=    000.00,\t 000.00,\t 000.00,\tfx_dummy     //FSFX_777IM_Effect\r\n");
                             }
-                            canInstall = true;
+                            isSmoke0Found = true;
                             continue;
                         }
                         stringBuilder.Append(line + "\r\n");
                     }
 
-                    if (canInstall)
+                    if (isSmoke0Found)
                     {
                         File.WriteAllText(cfgFile, stringBuilder.ToString(), Encoding.Default);
                     }
@@ -557,22 +557,22 @@ namespace t7Immersion_Installer
 
             Boolean success = true;
             string effectsPath;
-            Boolean sim;
+            Boolean has300ER;
             string[] aircraftCFG;
             string panelCFG;
             switch (fsVersion)
             {
                 case "FSX":
                     effectsPath = fsxPath;
-                    sim = fsxHas300ER;
+                    has300ER = fsxHas300ER;
                     break;
                 case "FSXSE":
                     effectsPath = fsxSePath;
-                    sim = fsxSeHas300ER;
+                    has300ER = fsxSeHas300ER;
                     break;
                 case "P3D":
                     effectsPath = p3dPath;
-                    sim = p3dHas300ER;
+                    has300ER = p3dHas300ER;
                     break;
                 default:
                     // An unknown simulator name removes nothing and reports failure.
@@ -626,8 +626,8 @@ namespace t7Immersion_Installer
             try
             {
                 StringBuilder stringBuilder = new StringBuilder();
-                string[] fileAircraftCFG = File.ReadAllLines(panelCFG, Encoding.Default);
-                foreach (string line in fileAircraftCFG)
+                string[] cfglines = File.ReadAllLines(panelCFG, Encoding.Default);
+                foreach (string line in cfglines)
                 {
                     // Drops every line carrying the marker, wherever it sits, so both gauge lines
                     // added at install time go. The original gauge01 line was copied unchanged and
@@ -647,7 +647,7 @@ namespace t7Immersion_Installer
             }
 
 
-            if (sim)
+            if (has300ER)
             {
                 aircraftCFG = new[] { effectsPath + @"\SimObjects\Airplanes\PMDG 777-200LR\aircraft.cfg",
                                         effectsPath + @"\SimObjects\Airplanes\PMDG 777-300ER\aircraft.cfg",
@@ -665,18 +665,18 @@ namespace t7Immersion_Installer
             {
                 try
                 {
-                    Boolean ReadAircraftCFG = false;
+                    Boolean isEffect = false;
                     StringBuilder stringBuilder = new StringBuilder();
-                    string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
-                    foreach (string line in fileAircraftCFG)
+                    string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
+                    foreach (string line in cfglines)
                     {
                         if (Regex.IsMatch(line, @"(?i:(^|\s)\[EFFECTS\](\s|$))"))
                         {
-                            ReadAircraftCFG = true;
+                            isEffect = true;
                         }
                         // Before the [EFFECTS] header, only marker lines are removed. From that
                         // header on, a touchdown line is also rewritten to a fixed value.
-                        if (!ReadAircraftCFG)
+                        if (!isEffect)
                         {
                             if (Regex.IsMatch(line, @"(^|\s)//FSFX_777IM_Effect(\s|$)"))
                             {
@@ -714,17 +714,17 @@ namespace t7Immersion_Installer
             return success;
         }
 
-        //enter key download
+        //enter key login
         private void OnKeyPressed(object sender, KeyPressEventArgs e)
         {
-            // Enter in the field acts the same as clicking the download button.
+            // Enter in the field acts the same as clicking the login button.
             if (e.KeyChar == (char)Keys.Return)
             {
-                OnDownloadButtonClick(sender, e);
+                OnLoginButtonClick(sender, e);
             }
         }
 
-        private bool CheckIntegrity(String[] fsfx)
+        private bool CheckIntegrity(String[] installedEffects)
         {
             Console.WriteLine("Started Intergrity Check");
             //Checking
@@ -734,7 +734,7 @@ namespace t7Immersion_Installer
                 {
                     // Files are checked only for simulators whose name appears in the saved effect
                     // list, so an edition installed without this add-on is never flagged.
-                    if (Array.Exists(fsfx, IsFsxName))
+                    if (Array.Exists(installedEffects, IsFsxName))
                     {
                         string[] aircraftCFG;
                         if (fsxHas300ER)
@@ -751,19 +751,19 @@ namespace t7Immersion_Installer
 
                         foreach (string cfgFile in aircraftCFG)
                         {
-                            Boolean ReadAircraftCFG = false;
+                            Boolean isSmoke = false;
                             Boolean smoke98 = false;
-                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
-                            foreach (string line in fileAircraftCFG)
+                            string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in cfglines)
                             {
                                 if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                 {
-                                    ReadAircraftCFG = true;
+                                    isSmoke = true;
                                 }
                                 // A file counts as intact only if smoke.98 appears at or after
                                 // [SMOKESYSTEM]. That is the last line written by InstallEffects,
                                 // so a partly written block fails.
-                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                if (isSmoke && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
                                 {
                                     smoke98 = true;
                                     break;
@@ -794,7 +794,7 @@ namespace t7Immersion_Installer
             {
                 try
                 {
-                    if (Array.Exists(fsfx, IsFsxSeName))
+                    if (Array.Exists(installedEffects, IsFsxSeName))
                     {
                         string[] aircraftCFG;
                         if (fsxSeHas300ER)
@@ -811,16 +811,16 @@ namespace t7Immersion_Installer
 
                         foreach (string cfgFile in aircraftCFG)
                         {
-                            Boolean ReadAircraftCFG = false;
+                            Boolean isSmoke = false;
                             Boolean smoke98 = false;
-                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
-                            foreach (string line in fileAircraftCFG)
+                            string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in cfglines)
                             {
                                 if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                 {
-                                    ReadAircraftCFG = true;
+                                    isSmoke = true;
                                 }
-                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                if (isSmoke && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
                                 {
                                     smoke98 = true;
                                     break;
@@ -849,7 +849,7 @@ namespace t7Immersion_Installer
             {
                 try
                 {
-                    if (Array.Exists(fsfx, IsP3dName))
+                    if (Array.Exists(installedEffects, IsP3dName))
                     {
                         string[] aircraftCFG;
                         if (p3dHas300ER)
@@ -866,16 +866,16 @@ namespace t7Immersion_Installer
 
                         foreach (string cfgFile in aircraftCFG)
                         {
-                            Boolean ReadAircraftCFG = false;
+                            Boolean isSmoke = false;
                             Boolean smoke98 = false;
-                            string[] fileAircraftCFG = File.ReadAllLines(cfgFile, Encoding.Default);
-                            foreach (string line in fileAircraftCFG)
+                            string[] cfglines = File.ReadAllLines(cfgFile, Encoding.Default);
+                            foreach (string line in cfglines)
                             {
                                 if (Regex.IsMatch(line, @"(?i:(^|\s)\[SMOKESYSTEM\](\s|$))"))
                                 {
-                                    ReadAircraftCFG = true;
+                                    isSmoke = true;
                                 }
-                                if (ReadAircraftCFG && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
+                                if (isSmoke && Regex.IsMatch(line, @"(?i:(^|\s)smoke.98(\s|\=))"))
                                 {
                                     smoke98 = true;
                                     break;
