@@ -15,133 +15,133 @@ namespace t7Immersion_Installer {
 		/// returns false rather than throwing.
 		/// </summary>
 		private static bool IsFsxTouchdownCheckBox(string name) {
-            return (name == "FSX_touchdownChkBox") ? true : false;
+            return name == "FSX_touchdownChkBox";
         }
 		/// <summary>
 		/// The thirteen effect suffixes repeat in the same order for each simulator group, so every
 		/// FSX test here has an FSXSE and a P3D twin below.
 		/// </summary>
 		private static bool IsFsxColdStartCheckBox(string name) {
-            return (name == "FSX_coldStartChkBox") ? true : false;
+            return name == "FSX_coldStartChkBox";
         }
         private static bool IsFsxLatBlastCheckBox(string name) {
-            return (name == "FSX_latBlastChkBox") ? true : false;
+            return name == "FSX_latBlastChkBox";
         }
         private static bool IsFsxEngWaterSpoutCheckBox(string name) {
-            return (name == "FSX_engWaterSpoutChkBox") ? true : false;
+            return name == "FSX_engWaterSpoutChkBox";
         }
         private static bool IsFsxEngineSprayCheckBox(string name) {
-            return (name == "FSX_engineSprayChkBox") ? true : false;
+            return name == "FSX_engineSprayChkBox";
         }
         private static bool IsFsxRaindropFusCheckBox(string name) {
-            return (name == "FSX_raindropFusChkBox") ? true : false;
+            return name == "FSX_raindropFusChkBox";
         }
         private static bool IsFsxEngineCondCheckBox(string name) {
-            return (name == "FSX_engineCondChkBox") ? true : false;
+            return name == "FSX_engineCondChkBox";
         }
         private static bool IsFsxWingCondCheckBox(string name) {
-            return (name == "FSX_wingCondChkBox") ? true : false;
+            return name == "FSX_wingCondChkBox";
         }
         private static bool IsFsxVolLightCheckBox(string name) {
-            return (name == "FSX_volLightChkBox") ? true : false;
+            return name == "FSX_volLightChkBox";
         }
         private static bool IsFsxContrailsCheckBox(string name) {
-            return (name == "FSX_contrailsChkBox") ? true : false;
+            return name == "FSX_contrailsChkBox";
         }
         private static bool IsFsxBrakeDustCheckBox(string name) {
-            return (name == "FSX_brakeDustChkBox") ? true : false;
+            return name == "FSX_brakeDustChkBox";
         }
         private static bool IsFsxWfeVorticesCheckBox(string name) {
-            return (name == "FSX_wfeVorticesChkBox") ? true : false;
+            return name == "FSX_wfeVorticesChkBox";
         }
         private static bool IsFsxWheelSprayCheckBox(string name) {
-            return (name == "FSX_wheelSprayChkBox") ? true : false;
+            return name == "FSX_wheelSprayChkBox";
         }
         /// <summary>
         /// The FSXSE group uses the same suffixes as the FSX group. Only the prefix tells the
         /// simulators apart, so a name must carry its full prefix to match here.
         /// </summary>
         private static bool IsFsxSeTouchdownCheckBox(string name) {
-            return (name == "FSXSE_touchdownChkBox") ? true : false;
+            return name == "FSXSE_touchdownChkBox";
         }
         private static bool IsFsxSeColdStartCheckBox(string name) {
-            return (name == "FSXSE_coldStartChkBox") ? true : false;
+            return name == "FSXSE_coldStartChkBox";
         }
         private static bool IsFsxSeLatBlastCheckBox(string name) {
-            return (name == "FSXSE_latBlastChkBox") ? true : false;
+            return name == "FSXSE_latBlastChkBox";
         }
         private static bool IsFsxSeEngWaterSpoutCheckBox(string name) {
-            return (name == "FSXSE_engWaterSpoutChkBox") ? true : false;
+            return name == "FSXSE_engWaterSpoutChkBox";
         }
         private static bool IsFsxSeEngineSprayCheckBox(string name) {
-            return (name == "FSXSE_engineSprayChkBox") ? true : false;
+            return name == "FSXSE_engineSprayChkBox";
         }
         private static bool IsFsxSeRaindropFusCheckBox(string name) {
-            return (name == "FSXSE_raindropFusChkBox") ? true : false;
+            return name == "FSXSE_raindropFusChkBox";
         }
         private static bool IsFsxSeEngineCondCheckBox(string name) {
-            return (name == "FSXSE_engineCondChkBox") ? true : false;
+            return name == "FSXSE_engineCondChkBox";
         }
         private static bool IsFsxSeWingCondCheckBox(string name) {
-            return (name == "FSXSE_wingCondChkBox") ? true : false;
+            return name == "FSXSE_wingCondChkBox";
         }
         private static bool IsFsxSeVolLightCheckBox(string name) {
-            return (name == "FSXSE_volLightChkBox") ? true : false;
+            return name == "FSXSE_volLightChkBox";
         }
         private static bool IsFsxSeContrailsCheckBox(string name) {
-            return (name == "FSXSE_contrailsChkBox") ? true : false;
+            return name == "FSXSE_contrailsChkBox";
         }
         private static bool IsFsxSeBrakeDustCheckBox(string name) {
-            return (name == "FSXSE_brakeDustChkBox") ? true : false;
+            return name == "FSXSE_brakeDustChkBox";
         }
         private static bool IsFsxSeWfeVorticesCheckBox(string name) {
-            return (name == "FSXSE_wfeVorticesChkBox") ? true : false;
+            return name == "FSXSE_wfeVorticesChkBox";
         }
         private static bool IsFsxSeWheelSprayCheckBox(string name) {
-            return (name == "FSXSE_wheelSprayChkBox") ? true : false;
+            return name == "FSXSE_wheelSprayChkBox";
         }
         /// <summary>
         /// The P3D group follows the same pattern. Adding an effect means adding a test with the
         /// same suffix in all three groups, or that simulator never recognises it.
         /// </summary>
         private static bool IsP3dTouchdownCheckBox(string name) {
-            return (name == "P3D_touchdownChkBox") ? true : false;
+            return name == "P3D_touchdownChkBox";
         }
         private static bool IsP3dColdStartCheckBox(string name) {
-            return (name == "P3D_coldStartChkBox") ? true : false;
+            return name == "P3D_coldStartChkBox";
         }
         private static bool IsP3dLatBlastCheckBox(string name) {
-            return (name == "P3D_latBlastChkBox") ? true : false;
+            return name == "P3D_latBlastChkBox";
         }
         private static bool IsP3dEngWaterSpoutCheckBox(string name) {
-            return (name == "P3D_engWaterSpoutChkBox") ? true : false;
+            return name == "P3D_engWaterSpoutChkBox";
         }
         private static bool IsP3dEngineSprayCheckBox(string name) {
-            return (name == "P3D_engineSprayChkBox") ? true : false;
+            return name == "P3D_engineSprayChkBox";
         }
         private static bool IsP3dRaindropFusCheckBox(string name) {
-            return (name == "P3D_raindropFusChkBox") ? true : false;
+            return name == "P3D_raindropFusChkBox";
         }
         private static bool IsP3dEngineCondCheckBox(string name) {
-            return (name == "P3D_engineCondChkBox") ? true : false;
+            return name == "P3D_engineCondChkBox";
         }
         private static bool IsP3dWingCondCheckBox(string name) {
-            return (name == "P3D_wingCondChkBox") ? true : false;
+            return name == "P3D_wingCondChkBox";
         }
         private static bool IsP3dVolLightCheckBox(string name) {
-            return (name == "P3D_volLightChkBox") ? true : false;
+            return name == "P3D_volLightChkBox";
         }
         private static bool IsP3dContrailsCheckBox(string name) {
-            return (name == "P3D_contrailsChkBox") ? true : false;
+            return name == "P3D_contrailsChkBox";
         }
         private static bool IsP3dBrakeDustCheckBox(string name) {
-            return (name == "P3D_brakeDustChkBox") ? true : false;
+            return name == "P3D_brakeDustChkBox";
         }
         private static bool IsP3dWfeVorticesCheckBox(string name) {
-            return (name == "P3D_wfeVorticesChkBox") ? true : false;
+            return name == "P3D_wfeVorticesChkBox";
         }
         private static bool IsP3dWheelSprayCheckBox(string name) {
-            return (name == "P3D_wheelSprayChkBox") ? true : false;
+            return name == "P3D_wheelSprayChkBox";
         }
         /// <summary>
         /// The prefixes do not overlap. "FSX_" has an underscore at index 3 where "FSXSE_" has 'S',
