@@ -1,14 +1,9 @@
 namespace t7Immersion_Installer {
-    using Microsoft.Win32;
     using System;
-    using System.    ComponentModel;
-using System.Drawing;
-using System.IO.Compression;
-using System.Management;
-using System.Security.Cryptography;
-using System.Text;
-using System.Windows.Forms;
-using t7Immersion_Installer.Properties;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using t7Immersion_Installer.Properties;
 
     public partial class Form1 : Form
     {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Deployment.Application;
 using Microsoft.Win32;
 using ICSharpCode.SharpZipLib.Zip;
 using t7Immersion_Installer.Properties;

@@ -3,12 +3,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using ICSharpCode.SharpZipLib.Zip;
-using System.Deployment.Application;
 using Microsoft.Win32;
-using System.Security.Principal;
-using System.Management;
-using System.Security.Cryptography;
 using System.Linq;
 
 namespace t7Immersion_Installer
